@@ -224,9 +224,10 @@ namespace melveLia.Math3D
             // Step 1. Finding the rotation.
             if ((attr & Attr.Rotation) != 0)
             {
-                // R accumulates Det of each centred source/target pair and Q the product of their
-                // lengths; R/Q is then taken directly as the sine of the rotation.
+                // R accumulates Det and C the dot product of each centred source/target pair, Q
+                // the product of their lengths; atan2(R, C) is the rotation.
                 float R = 0f;
+                float C = 0f;
                 float Q = 0f;
 
                 for (int i = 0; i < count; i++)
@@ -235,6 +236,7 @@ namespace melveLia.Math3D
                     Point2D w = toPoints[i] - toC;
 
                     R += Point2D.Det(v, w);
+                    C += v.X * w.X + v.Y * w.Y;
                     Q += (float)Math.Sqrt(w.LengthSquared * v.LengthSquared);
                 }
 
@@ -242,11 +244,11 @@ namespace melveLia.Math3D
                 // left at 0.
                 if (Q > float.Epsilon)
                 {
-                    // cosF is the positive root, so the angle always lies in [-90°, 90°]. For
-                    // example, sinF 0.6 gives cosF 0.8 and atan2 gives about 36.87°.
-                    sinF = R / Q;
-                    cosF = (float)Math.Sqrt(1f - sinF * sinF); 
-                    rotation = (float)Math.Atan2(sinF, cosF);
+                    // atan2 keeps the quadrant, so the angle covers the whole circle: 180° stays
+                    // 180°.
+                    rotation = (float)Math.Atan2(R, C);
+                    sinF = (float)Math.Sin(rotation);
+                    cosF = (float)Math.Cos(rotation);
                     // Rotation is about the origin, not about fromC. This term turns translate
                     // into toC − R·fromC, so the rotated source centroid still lands on toC.
                     translate += new Point2D((1f - cosF) * fromC.X + sinF * fromC.Y, (1f - cosF) * fromC.Y - sinF * fromC.X);
@@ -257,11 +259,12 @@ namespace melveLia.Math3D
             if((attr & Attr.Scale) != 0)
             {
                 // Scale is the square root of the ratio of the two spreads, measured after
-                // rotating the source and removing the current translation; toL four times fromL
-                // gives scale 2.
+                // rotating the source and removing the current translation, both about the
+                // rotated source centroid (toC − translate); toL four times fromL gives scale 2.
                 float fromL = 0f;
                 float toL = 0f;
                 Point2D FromC = Point2D.Origin;
+                Point2D rotatedC = toC - translate;
 
                 for (int i = 0; i < count; i++)
                 {
@@ -271,8 +274,8 @@ namespace melveLia.Math3D
                     // FromC collects the centroid of the rotated source points so that translation
                     // can be recomputed once the scale is known.
                     FromC += p;
-                    p -= toC;
-                    q -= toC;
+                    p -= rotatedC;
+                    q -= rotatedC;
 
                     fromL += p.LengthSquared;
                     toL += q.LengthSquared;

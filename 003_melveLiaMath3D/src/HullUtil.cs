@@ -53,13 +53,13 @@ namespace melveLia.Math3D
         #region [Area]
         
         /// <summary>
-        /// Accumulates x_i·y_j − x_j·y_i for vertex pairs starting at index 2, wrapping the last
-        /// vertex to index 0, with no halving. Fewer than three points gives 0.
+        /// Accumulates x_i·y_j − x_j·y_i over every edge, wrapping the last vertex to index 0,
+        /// with no halving (twice the signed area). Fewer than three points gives 0.
         /// </summary>
         public static float Area(PointF[] p)
         {
             float area = 0f;
-            for (int i = 2; i < p.Length; i++)
+            for (int i = 0; i < p.Length; i++)
             {
                 int j = (i + 1)%p.Length;
                 area += p[i].X * p[j].Y;

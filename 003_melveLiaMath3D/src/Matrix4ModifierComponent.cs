@@ -446,13 +446,14 @@ namespace melveLia.Math3D {
 
 		public void MultiplyMatrix(Matrix4 n, Matrix4Order order) {
 			// Brackets n between translations by RotationAnchor and its negation on the chosen
-			// side, so n acts relative to the anchor; unknown order values take the Prepend path.
+			// side, so n acts relative to the anchor: T(a)·n·T(−a) after the matrix (Append) or
+			// before it (Prepend); unknown order values take the Prepend path.
 			Matrix4 m = Matrix.Clone();
 			switch (order) {
 				case Matrix4Order.Append:
-					m.Translate(RotationAnchor, Matrix4Order.Append);
-					m.Multiply(n, Matrix4Order.Append);
 					m.Translate(-RotationAnchor, Matrix4Order.Append);
+					m.Multiply(n, Matrix4Order.Append);
+					m.Translate(RotationAnchor, Matrix4Order.Append);
 					break;
 				case Matrix4Order.Prepend:
 				default:

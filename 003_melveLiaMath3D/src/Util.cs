@@ -126,14 +126,20 @@ namespace melveLia.Math3D
       }
       else if(Math.Abs(d) < double.Epsilon)
       {
-        x[0]=x[1]=x[2]=0;
+        // x=0 is a root; the other two solve ax^2+bx+c=0 (none real: 0 is repeated).
+        double[] q={0,0};
+        bool real=Util.SolveQuadratic(ref q, a, b, c);
+        x[0]=0;
+        x[1]=real?q[0]:0;
+        x[2]=real?q[1]:0;
       }
       else
       {
-        // ax^3+bx^2+cx+d=0
-        a/=d;
-        b/=d;
-        c/=d;
+        // ax^3+bx^2+cx+d=0 divided by a gives x^3+ax^2+bx+c=0 with the new a, b, c
+        double a0=a;
+        a=b/a0;
+        b=c/a0;
+        c=d/a0;
         
         double q=(3*b-a*a)/3;
         double qq=q/3;
