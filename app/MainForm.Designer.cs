@@ -1,0 +1,586 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using ComponentFactory.Krypton.Ribbon;
+using ComponentFactory.Krypton.Toolkit;
+using melveLia.MedullaClr.MediaClr.Krypton;
+
+namespace melveLia.VideoConverter
+{
+    partial class MainForm
+    {
+        private System.ComponentModel.IContainer components;
+
+        #region InnerComponents
+        private KryptonRibbon ribbon;
+        private KryptonRibbonContext ribbonExportContext;
+        private KryptonRibbonTab ribbonMediaTab;
+        private KryptonRibbonTab ribbonExportTab;
+        private KryptonRibbonGroup ribbonImportGroup;
+        private KryptonRibbonGroupTriple ribbonImportTriple;
+        private KryptonRibbonGroupButton ribbonImportMediaButton;
+        private KryptonRibbonGroupButton ribbonClearSourceMediaBinButton;
+        private KryptonRibbonGroupButton ribbonSceneDetectionCheckButton;
+        private KryptonRibbonGroup ribbonSplitscreenGroup;
+        private KryptonRibbonGroupTriple ribbonSplitscreenTriple1;
+        private KryptonRibbonGroupTriple ribbonSplitscreenTriple2;
+        private KryptonRibbonGroupButton ribbonSplitscreenSourceButton;
+        private KryptonRibbonGroupButton ribbonSplitscreenTargetButton;
+        private KryptonRibbonGroupButton ribbonSplitscreenHorizontalButton;
+        private KryptonRibbonGroupButton ribbonSplitscreenVerticalButton;
+        private KryptonRibbonGroup ribbonUIGroup;
+        private KryptonRibbonGroupLines ribbonUILines1;
+        private KryptonRibbonGroupLines ribbonUILines2;
+        private KryptonRibbonGroupCheckBox ribbonUIMediaBinCheckbox;
+        private KryptonRibbonGroupCheckBox ribbonUIPresetsBinCheckbox;
+        private KryptonRibbonGroupCheckBox ribbonUILoggingBinCheckbox;
+        private KryptonRibbonGroupCheckBox ribbonUIVideoScopeBinCheckbox;
+        private KryptonRibbonGroupCheckBox ribbonUIInputDeviceBinCheckbox;
+        private KryptonRibbonGroup ribbonExportGroup;
+        private KryptonRibbonGroupTriple ribbonExportTriple;
+        private KryptonRibbonGroupButton ribbonStartExportButton;
+        private KryptonRibbonGroupLines ribbonExportFormatLines;
+        private KryptonRibbonGroupComboBox ribbonExportQualityCombobox;
+        private KryptonRibbonGroupCluster ribbonExportContainerCluster;
+        private KryptonRibbonGroupClusterButton ribbonExportContainerMP4Button;
+        private KryptonRibbonGroupClusterButton ribbonExportContainerMOVButton;
+        private KryptonRibbonGroupLines ribbonPublicationRibbonGroupLines;
+        private KryptonRibbonGroupCheckBox ribbonExportCombineVideos;
+        private KryptonRibbonGroupCheckBox ribbonExportUseSourceFileDateStamp;
+        private KryptonRibbonGroupCheckBox ribbonExportOnlyWorkareaCheckbox;
+        private KryptonRibbonGroup ribbonExportDirGroup;
+        private KryptonRibbonGroupLines ribbonExportDirLines;
+        private KryptonRibbonGroupCheckBox ribbonExportIntoDirCheckbox;
+        private KryptonRibbonGroupComboBox ribbonExportDirPathCombobox;
+        private KryptonContextMenuItem projectNewContextMenuItem;
+        private KryptonContextMenuItem projectOpenContextMenuItem;
+        private KryptonContextMenuItem projectAppendContextMenuItem;
+        private KryptonContextMenuItem projectSaveContextMenuItem;
+        private KryptonContextMenuItem projectSaveAsContextMenuItem;
+        private KryptonContextMenuItem projectImportTeamContextMenuItem;
+        private KryptonContextMenuItem projectExportTeamContextMenuItem;
+        private KryptonContextMenuItem projectCreateTeamContextMenuItem;
+        private KryptonContextMenuItem projectMediaImportContextMenuItem;
+        private KryptonContextMenuItem projectMediaExportContextMenuItem;
+        private KryptonContextMenuItem loggingContextMenuItem;
+        private KryptonContextMenuItems loggingContextMenuItems;
+        private KryptonContextMenuItem loggingSavePdfContextMenuItem;
+        private KryptonContextMenuItem loggingShowContextMenuItem;
+        private KryptonContextMenuItem loggingPrintContextMenuItem;
+        private SplitContainer mainSplit;
+        private SplitContainer viewSplit;
+        private KryptonPanel sourceMediaBinPanel;
+        private KryptonPanel frameViewPanel;
+        private KryptonPanel targetMediaBinPanel;
+        private KryptonPanel trimmingPanel;
+        private KryptonButton cutAndAddClipButton;
+        private KryptonCheckButton trimmingCheckButton;
+        private StatusStrip statusBar;
+        private ToolStripStatusLabel statusBarVideoFormatLabel;
+        private ToolStripStatusLabel statusBarVideoRateLabel;
+        private ToolStripStatusLabel statusBarVideoFieldOrderLabel;
+        private ToolStripStatusLabel statusBarMediaDurationLabel;
+        private ToolStripStatusLabel statusBarMediaRangeLabel;
+        private ToolStripStatusLabel statusBarProgressLabel;
+        private ToolStripProgressBar statusBarProgressBar;
+        #endregion
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            components = new Container();
+            ribbon = new KryptonRibbon();
+            ribbonExportContext = new KryptonRibbonContext();
+            ribbonMediaTab = new KryptonRibbonTab();
+            ribbonExportTab = new KryptonRibbonTab();
+            ribbonImportGroup = new KryptonRibbonGroup();
+            ribbonImportTriple = new KryptonRibbonGroupTriple();
+            ribbonImportMediaButton = new KryptonRibbonGroupButton();
+            ribbonClearSourceMediaBinButton = new KryptonRibbonGroupButton();
+            ribbonSceneDetectionCheckButton = new KryptonRibbonGroupButton();
+            ribbonSplitscreenGroup = new KryptonRibbonGroup();
+            ribbonSplitscreenTriple1 = new KryptonRibbonGroupTriple();
+            ribbonSplitscreenTriple2 = new KryptonRibbonGroupTriple();
+            ribbonSplitscreenSourceButton = new KryptonRibbonGroupButton();
+            ribbonSplitscreenTargetButton = new KryptonRibbonGroupButton();
+            ribbonSplitscreenHorizontalButton = new KryptonRibbonGroupButton();
+            ribbonSplitscreenVerticalButton = new KryptonRibbonGroupButton();
+            ribbonUIGroup = new KryptonRibbonGroup();
+            ribbonUILines1 = new KryptonRibbonGroupLines();
+            ribbonUILines2 = new KryptonRibbonGroupLines();
+            ribbonUIMediaBinCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonUIPresetsBinCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonUILoggingBinCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonUIVideoScopeBinCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonUIInputDeviceBinCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonExportGroup = new KryptonRibbonGroup();
+            ribbonExportTriple = new KryptonRibbonGroupTriple();
+            ribbonStartExportButton = new KryptonRibbonGroupButton();
+            ribbonExportFormatLines = new KryptonRibbonGroupLines();
+            ribbonExportQualityCombobox = new KryptonRibbonGroupComboBox();
+            ribbonExportContainerCluster = new KryptonRibbonGroupCluster();
+            ribbonExportContainerMP4Button = new KryptonRibbonGroupClusterButton();
+            ribbonExportContainerMOVButton = new KryptonRibbonGroupClusterButton();
+            ribbonPublicationRibbonGroupLines = new KryptonRibbonGroupLines();
+            ribbonExportCombineVideos = new KryptonRibbonGroupCheckBox();
+            ribbonExportUseSourceFileDateStamp = new KryptonRibbonGroupCheckBox();
+            ribbonExportOnlyWorkareaCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonExportDirGroup = new KryptonRibbonGroup();
+            ribbonExportDirLines = new KryptonRibbonGroupLines();
+            ribbonExportIntoDirCheckbox = new KryptonRibbonGroupCheckBox();
+            ribbonExportDirPathCombobox = new KryptonRibbonGroupComboBox();
+            projectNewContextMenuItem = new KryptonContextMenuItem();
+            projectOpenContextMenuItem = new KryptonContextMenuItem();
+            projectAppendContextMenuItem = new KryptonContextMenuItem();
+            projectSaveContextMenuItem = new KryptonContextMenuItem();
+            projectSaveAsContextMenuItem = new KryptonContextMenuItem();
+            projectImportTeamContextMenuItem = new KryptonContextMenuItem();
+            projectExportTeamContextMenuItem = new KryptonContextMenuItem();
+            projectCreateTeamContextMenuItem = new KryptonContextMenuItem();
+            projectMediaImportContextMenuItem = new KryptonContextMenuItem();
+            projectMediaExportContextMenuItem = new KryptonContextMenuItem();
+            loggingContextMenuItem = new KryptonContextMenuItem();
+            loggingContextMenuItems = new KryptonContextMenuItems();
+            loggingSavePdfContextMenuItem = new KryptonContextMenuItem();
+            loggingShowContextMenuItem = new KryptonContextMenuItem();
+            loggingPrintContextMenuItem = new KryptonContextMenuItem();
+            mainSplit = new SplitContainer();
+            viewSplit = new SplitContainer();
+            sourceMediaBinPanel = new KryptonPanel();
+            frameViewPanel = new KryptonPanel();
+            targetMediaBinPanel = new KryptonPanel();
+            trimmingPanel = new KryptonPanel();
+            cutAndAddClipButton = new KryptonButton();
+            trimmingCheckButton = new KryptonCheckButton();
+            statusBar = new StatusStrip();
+            statusBarVideoFormatLabel = new ToolStripStatusLabel();
+            statusBarVideoRateLabel = new ToolStripStatusLabel();
+            statusBarVideoFieldOrderLabel = new ToolStripStatusLabel();
+            statusBarMediaDurationLabel = new ToolStripStatusLabel();
+            statusBarMediaRangeLabel = new ToolStripStatusLabel();
+            statusBarProgressLabel = new ToolStripStatusLabel();
+            statusBarProgressBar = new ToolStripProgressBar();
+            mainSplit.Panel1.SuspendLayout();
+            mainSplit.Panel2.SuspendLayout();
+            mainSplit.SuspendLayout();
+            viewSplit.Panel1.SuspendLayout();
+            viewSplit.Panel2.SuspendLayout();
+            viewSplit.SuspendLayout();
+            ((ISupportInitialize)frameViewPanel).BeginInit();
+            ((ISupportInitialize)trimmingPanel).BeginInit();
+            statusBar.SuspendLayout();
+            SuspendLayout();
+            // 
+            // ribbon
+            // 
+            ribbon.Name = "ribbon";
+            ribbon.RibbonAppButton.AppButtonText = Localize.Standard_File_0C425A44CFE648869E04074431CCF19E;
+            ribbon.RibbonAppButton.AppButtonMenuItems.AddRange(new KryptonContextMenuItemBase[] {
+            projectNewContextMenuItem,
+            projectOpenContextMenuItem,
+            projectAppendContextMenuItem,
+            projectSaveContextMenuItem,
+            projectSaveAsContextMenuItem,
+            projectMediaImportContextMenuItem,
+            projectMediaExportContextMenuItem,
+            projectImportTeamContextMenuItem,
+            projectExportTeamContextMenuItem,
+            projectCreateTeamContextMenuItem,
+            loggingContextMenuItem});
+            ribbon.RibbonContexts.AddRange(new KryptonRibbonContext[] {
+            ribbonExportContext});
+            ribbon.RibbonTabs.AddRange(new KryptonRibbonTab[] {
+            ribbonMediaTab,
+            ribbonExportTab});
+            ribbon.SelectedContext = "Export";
+            ribbon.SelectedTab = ribbonMediaTab;
+            // 
+            // ribbonExportContext
+            // 
+            ribbonExportContext.ContextName = "Export";
+            // 
+            // ribbonMediaTab
+            // 
+            ribbonMediaTab.Groups.AddRange(new KryptonRibbonGroup[] {
+            ribbonImportGroup,
+            ribbonSplitscreenGroup,
+            ribbonUIGroup});
+            ribbonMediaTab.Text = Localize.Standard_MediaBin_6F0F2ACD9A3245769EA0E30F36C44476;
+            // 
+            // ribbonExportTab
+            // 
+            ribbonExportTab.ContextName = "Export";
+            ribbonExportTab.Groups.AddRange(new KryptonRibbonGroup[] {
+            ribbonExportGroup,
+            ribbonExportDirGroup});
+            ribbonExportTab.Text = Localize.Title_ExportMedia_727B66BDE3A840EDBB4D7055384B8828;
+            // 
+            // ribbonImportGroup
+            // 
+            ribbonImportGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
+            ribbonImportTriple});
+            ribbonImportGroup.TextLine1 = Localize.Button_Import_57387BADF2DD4596BE871E4055A315D4;
+            // 
+            // ribbonImportTriple
+            // 
+            ribbonImportTriple.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonImportMediaButton,
+            ribbonClearSourceMediaBinButton,
+            ribbonSceneDetectionCheckButton});
+            // 
+            // ribbonImportMediaButton
+            // 
+            ribbonImportMediaButton.TextLine1 = Localize.Button_ImportMedia_2D7461E58A9F4249B74614AC2C3E5127;
+            // 
+            // ribbonClearSourceMediaBinButton
+            // 
+            ribbonClearSourceMediaBinButton.TextLine1 = Localize.Button_Clear_6546011913A94C1B9EC6E0E15CB2B3AA;
+            // 
+            // ribbonSceneDetectionCheckButton
+            // 
+            ribbonSceneDetectionCheckButton.ButtonType = GroupButtonType.Check;
+            ribbonSceneDetectionCheckButton.TextLine1 = Localize.Button_SceneDetection_60CA48E88232401AB1B0428E886FE542;
+            // 
+            // ribbonSplitscreenGroup
+            // 
+            ribbonSplitscreenGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
+            ribbonSplitscreenTriple1,
+            ribbonSplitscreenTriple2});
+            ribbonSplitscreenGroup.TextLine1 = Localize.Standard_Layout_650F85EBF76C44DF98FFF95119DF3F8C;
+            // 
+            // ribbonSplitscreenTriple1
+            // 
+            ribbonSplitscreenTriple1.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonSplitscreenSourceButton,
+            ribbonSplitscreenTargetButton});
+            // 
+            // ribbonSplitscreenTriple2
+            // 
+            ribbonSplitscreenTriple2.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonSplitscreenHorizontalButton,
+            ribbonSplitscreenVerticalButton});
+            // 
+            // ribbonSplitscreenSourceButton
+            // 
+            ribbonSplitscreenSourceButton.ButtonType = GroupButtonType.Check;
+            ribbonSplitscreenSourceButton.TextLine1 = Localize.Button_ViewSource_91738D2011B74C6EA696F722140DA153;
+            // 
+            // ribbonSplitscreenTargetButton
+            // 
+            ribbonSplitscreenTargetButton.ButtonType = GroupButtonType.Check;
+            ribbonSplitscreenTargetButton.TextLine1 = Localize.Button_ViewResult_A4FB86D228084A72BE3BD33AB94A8355;
+            // 
+            // ribbonSplitscreenHorizontalButton
+            // 
+            ribbonSplitscreenHorizontalButton.ButtonType = GroupButtonType.Check;
+            ribbonSplitscreenHorizontalButton.TextLine1 = Localize.Button_ViewHorizontalCompare_125D495762464C8C88BE36A505EE7C29;
+            // 
+            // ribbonSplitscreenVerticalButton
+            // 
+            ribbonSplitscreenVerticalButton.ButtonType = GroupButtonType.Check;
+            ribbonSplitscreenVerticalButton.TextLine1 = Localize.Button_ViewVerticalCompare_541B3B273C834D7297C8E3CC10F900D9;
+            // 
+            // ribbonUIGroup
+            // 
+            ribbonUIGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
+            ribbonUILines1,
+            ribbonUILines2});
+            ribbonUIGroup.TextLine1 = Localize.Standard_Extras_07042502AB5D4A6CAB87F812E5DB6D00;
+            // 
+            // ribbonUILines1
+            // 
+            ribbonUILines1.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonUIMediaBinCheckbox,
+            ribbonUIPresetsBinCheckbox,
+            ribbonUILoggingBinCheckbox});
+            // 
+            // ribbonUILines2
+            // 
+            ribbonUILines2.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonUIVideoScopeBinCheckbox,
+            ribbonUIInputDeviceBinCheckbox});
+            // 
+            // ribbonUIMediaBinCheckbox
+            // 
+            ribbonUIMediaBinCheckbox.TextLine1 = Localize.Standard_MediaBin_6F0F2ACD9A3245769EA0E30F36C44476;
+            // 
+            // ribbonUIPresetsBinCheckbox
+            // 
+            ribbonUIPresetsBinCheckbox.TextLine1 = Localize.Standard_Presets_F8BF455BCDED4B7A925DF6C37B4186E7;
+            // 
+            // ribbonUILoggingBinCheckbox
+            // 
+            ribbonUILoggingBinCheckbox.TextLine1 = Localize.Title_SaveLogging_26FD34CDCA544155BBB63633C47007FC;
+            // 
+            // ribbonUIVideoScopeBinCheckbox
+            // 
+            ribbonUIVideoScopeBinCheckbox.TextLine1 = Localize.Standard_Histogram_46441B742C0748DC903EACEEB1AAD3D6;
+            // 
+            // ribbonUIInputDeviceBinCheckbox
+            // 
+            ribbonUIInputDeviceBinCheckbox.TextLine1 = Localize.Standard_InputDevice_AA0D180C082841DEB482CE1C4B36C479;
+            // 
+            // ribbonExportGroup
+            // 
+            ribbonExportGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
+            ribbonExportTriple,
+            ribbonExportFormatLines,
+            ribbonPublicationRibbonGroupLines});
+            ribbonExportGroup.TextLine1 = Localize.Button_Export_6E4052E756AA415390AE1AF55B51C69B;
+            // 
+            // ribbonExportTriple
+            // 
+            ribbonExportTriple.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonStartExportButton});
+            // 
+            // ribbonStartExportButton
+            // 
+            ribbonStartExportButton.TextLine1 = Localize.Button_ExportMedia_9A5740BC546F44B1B37E87AFD8510367;
+            // 
+            // ribbonExportFormatLines
+            // 
+            ribbonExportFormatLines.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonExportQualityCombobox,
+            ribbonExportContainerCluster});
+            // 
+            // ribbonExportQualityCombobox
+            // 
+            ribbonExportQualityCombobox.DropDownStyle = ComboBoxStyle.DropDownList;
+            // 
+            // ribbonExportContainerCluster
+            // 
+            ribbonExportContainerCluster.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonExportContainerMP4Button,
+            ribbonExportContainerMOVButton});
+            // 
+            // ribbonExportContainerMP4Button
+            // 
+            ribbonExportContainerMP4Button.TextLine = "MP4";
+            // 
+            // ribbonExportContainerMOVButton
+            // 
+            ribbonExportContainerMOVButton.TextLine = "MOV";
+            // 
+            // ribbonPublicationRibbonGroupLines
+            // 
+            ribbonPublicationRibbonGroupLines.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonExportCombineVideos,
+            ribbonExportUseSourceFileDateStamp,
+            ribbonExportOnlyWorkareaCheckbox});
+            // 
+            // ribbonExportCombineVideos
+            // 
+            ribbonExportCombineVideos.TextLine1 = Localize.Button_CombineVideos_8ECD5FB2BE6544D09E5EDA3D1A83E230;
+            // 
+            // ribbonExportUseSourceFileDateStamp
+            // 
+            ribbonExportUseSourceFileDateStamp.TextLine1 = Localize.Checkbox_KeepFileDate_7A7238C5FE214D398C6C8E9B01933DF7;
+            // 
+            // ribbonExportOnlyWorkareaCheckbox
+            // 
+            ribbonExportOnlyWorkareaCheckbox.TextLine1 = Localize.Checkbox_OnlyWorkArea_C425B2A5C79641679CD92E08980A0B89;
+            // 
+            // ribbonExportDirGroup
+            // 
+            ribbonExportDirGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
+            ribbonExportDirLines});
+            ribbonExportDirGroup.TextLine1 = Localize.Standard_Folder_83DB0E2A618C4E2BB9466A802A1530F2;
+            // 
+            // ribbonExportDirLines
+            // 
+            ribbonExportDirLines.Items.AddRange(new KryptonRibbonGroupItem[] {
+            ribbonExportIntoDirCheckbox,
+            ribbonExportDirPathCombobox});
+            // 
+            // ribbonExportIntoDirCheckbox
+            // 
+            ribbonExportIntoDirCheckbox.TextLine1 = Localize.Button_ExportFilesToDirectory_E3617BF866E14A3CB976FF62D59E821E;
+            // 
+            // projectNewContextMenuItem
+            // 
+            projectNewContextMenuItem.Text = Localize.Title_NewProject_4818FDECC92541818F2DAB389D32224C;
+            // 
+            // projectOpenContextMenuItem
+            // 
+            projectOpenContextMenuItem.Text = Localize.Title_OpenProject_01B86E3967E7405194185BAE018952BD;
+            // 
+            // projectAppendContextMenuItem
+            // 
+            projectAppendContextMenuItem.Text = Localize.Title_AppendProject_611F9B0D5DF64C3389008303ECC63CAD;
+            // 
+            // projectSaveContextMenuItem
+            // 
+            projectSaveContextMenuItem.Text = Localize.Title_SaveProject_8ADB5777069B444080D079BD6EC4931A;
+            // 
+            // projectSaveAsContextMenuItem
+            // 
+            projectSaveAsContextMenuItem.Text = Localize.Title_SaveAsProject_CA878EFBA58A452CAFF9C3837093E93E;
+            // 
+            // projectImportTeamContextMenuItem
+            // 
+            projectImportTeamContextMenuItem.Text = Localize.Button_ImportTeamProject_5BB7B006DC36486FAFF508B97994D2F5;
+            // 
+            // projectExportTeamContextMenuItem
+            // 
+            projectExportTeamContextMenuItem.Text = "Export As Team Project";
+            // 
+            // projectCreateTeamContextMenuItem
+            // 
+            projectCreateTeamContextMenuItem.Text = Localize.Button_CreateTeamProject_C473710A77A24B2FAC2F52D213E22A5C;
+            // 
+            // projectMediaImportContextMenuItem
+            // 
+            projectMediaImportContextMenuItem.Text = Localize.Button_ImportMedia_2D7461E58A9F4249B74614AC2C3E5127;
+            // 
+            // projectMediaExportContextMenuItem
+            // 
+            projectMediaExportContextMenuItem.Text = Localize.Button_ExportMedia_9A5740BC546F44B1B37E87AFD8510367;
+            // 
+            // loggingContextMenuItem
+            // 
+            loggingContextMenuItem.Items.AddRange(new KryptonContextMenuItemBase[] {
+            loggingContextMenuItems});
+            loggingContextMenuItem.Text = Localize.Title_SaveLogging_26FD34CDCA544155BBB63633C47007FC;
+            // 
+            // loggingContextMenuItems
+            // 
+            loggingContextMenuItems.Items.AddRange(new KryptonContextMenuItemBase[] {
+            loggingSavePdfContextMenuItem,
+            loggingShowContextMenuItem,
+            loggingPrintContextMenuItem});
+            // 
+            // loggingSavePdfContextMenuItem
+            // 
+            loggingSavePdfContextMenuItem.Text = Localize.Button_Save_37A3CBE1C41D4EE59F6C52672EEE1FFC + "...";
+            // 
+            // loggingShowContextMenuItem
+            // 
+            loggingShowContextMenuItem.Text = Localize.Button_ShowFile_CAF8EDD090EF458A9C8F64E0C483979A + "...";
+            // 
+            // loggingPrintContextMenuItem
+            // 
+            loggingPrintContextMenuItem.Text = Localize.Button_Print_C06A6F1DF38942ED915DCE47B534658F;
+            // 
+            // mainSplit
+            // 
+            mainSplit.Dock = DockStyle.Fill;
+            mainSplit.Name = "mainSplit";
+            mainSplit.Panel1.Controls.Add(sourceMediaBinPanel);
+            mainSplit.Panel2.Controls.Add(viewSplit);
+            mainSplit.Size = new Size(1024, 560);
+            mainSplit.SplitterDistance = 280;
+            mainSplit.TabIndex = 1;
+            // 
+            // viewSplit
+            // 
+            viewSplit.Dock = DockStyle.Fill;
+            viewSplit.Name = "viewSplit";
+            viewSplit.Panel1.Controls.Add(frameViewPanel);
+            viewSplit.Panel1.Controls.Add(trimmingPanel);
+            viewSplit.Panel2.Controls.Add(targetMediaBinPanel);
+            viewSplit.Size = new Size(740, 560);
+            viewSplit.SplitterDistance = 500;
+            viewSplit.TabIndex = 0;
+            // 
+            // sourceMediaBinPanel
+            // 
+            sourceMediaBinPanel.Dock = DockStyle.Fill;
+            sourceMediaBinPanel.Name = "sourceMediaBinPanel";
+            sourceMediaBinPanel.TabIndex = 0;
+            // 
+            // frameViewPanel
+            // 
+            frameViewPanel.Dock = DockStyle.Fill;
+            frameViewPanel.Name = "frameViewPanel";
+            frameViewPanel.TabIndex = 0;
+            // 
+            // targetMediaBinPanel
+            // 
+            targetMediaBinPanel.Dock = DockStyle.Fill;
+            targetMediaBinPanel.Name = "targetMediaBinPanel";
+            targetMediaBinPanel.TabIndex = 0;
+            // 
+            // trimmingPanel
+            // 
+            trimmingPanel.Controls.Add(trimmingCheckButton);
+            trimmingPanel.Controls.Add(cutAndAddClipButton);
+            trimmingPanel.Dock = DockStyle.Bottom;
+            trimmingPanel.Name = "trimmingPanel";
+            trimmingPanel.Size = new Size(500, 40);
+            trimmingPanel.TabIndex = 1;
+            // 
+            // cutAndAddClipButton
+            // 
+            cutAndAddClipButton.Location = new Point(4, 4);
+            cutAndAddClipButton.Name = "cutAndAddClipButton";
+            cutAndAddClipButton.Size = new Size(90, 32);
+            cutAndAddClipButton.TabIndex = 0;
+            cutAndAddClipButton.Values.Text = Localize.Button_Cut_591898B748934DF58EEF88DE4B697DA3;
+            // 
+            // trimmingCheckButton
+            // 
+            trimmingCheckButton.Location = new Point(100, 4);
+            trimmingCheckButton.Name = "trimmingCheckButton";
+            trimmingCheckButton.Size = new Size(120, 32);
+            trimmingCheckButton.TabIndex = 1;
+            trimmingCheckButton.Values.Text = Localize.Standard_VideoTrimming_A56BFDE087304BCAB7C502CB2B076302;
+            // 
+            // statusBar
+            // 
+            statusBar.Items.AddRange(new ToolStripItem[] {
+            statusBarVideoFormatLabel,
+            statusBarVideoRateLabel,
+            statusBarVideoFieldOrderLabel,
+            statusBarMediaDurationLabel,
+            statusBarMediaRangeLabel,
+            statusBarProgressLabel,
+            statusBarProgressBar});
+            statusBar.Name = "statusBar";
+            statusBar.TabIndex = 2;
+            // 
+            // statusBarProgressLabel
+            // 
+            statusBarProgressLabel.Spring = true;
+            statusBarProgressLabel.TextAlign = ContentAlignment.MiddleRight;
+            // 
+            // statusBarProgressBar
+            // 
+            statusBarProgressBar.Size = new Size(160, 16);
+            statusBarProgressBar.Visible = false;
+            // 
+            // MainForm
+            // 
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(1024, 720);
+            Controls.Add(mainSplit);
+            Controls.Add(statusBar);
+            Controls.Add(ribbon);
+            MinimumSize = new Size(800, 600);
+            Name = "MainForm";
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "Video Converter";
+            mainSplit.Panel1.ResumeLayout(false);
+            mainSplit.Panel2.ResumeLayout(false);
+            mainSplit.ResumeLayout(false);
+            viewSplit.Panel1.ResumeLayout(false);
+            viewSplit.Panel2.ResumeLayout(false);
+            viewSplit.ResumeLayout(false);
+            ((ISupportInitialize)frameViewPanel).EndInit();
+            ((ISupportInitialize)trimmingPanel).EndInit();
+            statusBar.ResumeLayout(false);
+            statusBar.PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        #endregion
+    }
+}
