@@ -139,6 +139,7 @@ namespace melveLia.MedullaClr.MediaClr
     public override int Abort()
     {
       int ReturnValue = 0;
+      Stop();
       return ReturnValue;
     }
 

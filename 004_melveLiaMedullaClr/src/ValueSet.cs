@@ -49,6 +49,20 @@ namespace melveLia.MedullaClr
 			this.mValues = null;
 		}
 
+		/// <summary>
+		/// The keys of the set, in the order in which they were first set (a saved and loaded set
+		/// keeps that order).
+		/// </summary>
+		public Guid[] Keys
+		{
+			get
+			{
+				Guid[] keys = new Guid[this.mValues.Count];
+				this.mValues.Keys.CopyTo(keys, 0);
+				return keys;
+			}
+		}
+
 		public bool Contains(Guid key)
 		{
 			return this.mValues.ContainsKey(key);
