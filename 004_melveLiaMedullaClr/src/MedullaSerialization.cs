@@ -115,7 +115,7 @@ namespace melveLia.MedullaClr
 		/// <summary>
 		/// Writes the chunk with all its committed children to a file.
 		/// </summary>
-		internal void SaveToFile(string fileName)
+		public void SaveToFile(string fileName)
 		{
 			using (BinaryWriter writer = new BinaryWriter(File.Create(fileName)))
 			{
@@ -129,7 +129,7 @@ namespace melveLia.MedullaClr
 		/// Makes this handle the root chunk of a file, for reading. Throws InvalidDataException for
 		/// a file that is no chunk file.
 		/// </summary>
-		internal void LoadFromFile(string fileName)
+		public void LoadFromFile(string fileName)
 		{
 			using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
 			{

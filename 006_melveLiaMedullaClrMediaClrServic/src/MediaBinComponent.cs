@@ -1499,12 +1499,12 @@ namespace melveLia.MedullaClr.MediaClr.Service
             #endregion
         }
 
-        public void ClearBin()
+        public void ClearBin(bool withUndo = true)
         {
             if (BinClips != null)
             {
                 CaretClip = null;
-                if (UndoService == null)
+                if ((UndoService == null) || !withUndo)
                 {
                     BinClips.Clear();
                 }
@@ -1525,8 +1525,7 @@ namespace melveLia.MedullaClr.MediaClr.Service
             if (String.IsNullOrEmpty(fileName)) throw new Exception("fileName is empty");
             if (BinClips == null) throw new NullReferenceException("BinClips");
 
-            // A plain Clear here bypasses undo, unlike ClearBin used by the range variant.
-            if (clearFirst || !MultiObjectsEnabled) BinClips.Clear();
+            if (clearFirst || !MultiObjectsEnabled) ClearBin();
 
             bool binModified = false;
             bool selectedModified = false;
@@ -1564,6 +1563,7 @@ namespace melveLia.MedullaClr.MediaClr.Service
                     PrivateAddMedia(insertIndex, s, selectClip, setCaret, TimeCode.Disabled, TimeCode.Disabled, ref binModified, ref selectedModified, ref caretModified);
                     // Only the first file of the range may take the caret.
                     setCaret = false;
+                    if (insertIndex >= 0) insertIndex++;
                 }
             }
             finally
@@ -1597,9 +1597,8 @@ namespace melveLia.MedullaClr.MediaClr.Service
 
         public void RemoveSelectedClips()
         {
-            // A single selection is handled through the caret clip, so with one selected clip the
-            // caret is removed even when it is not that clip.
-            if (SelectedClips.Count > 1)
+            // Without a selection the caret clip is removed.
+            if (SelectedClips.Count > 0)
             {
                 RemoveMediaRange(SelectedClips.ToArray());
             }
@@ -1741,13 +1740,13 @@ namespace melveLia.MedullaClr.MediaClr.Service
             if (String.IsNullOrEmpty(newFileName)) return false;
 
             if (BinClips.ContainsOutputFileName(newFileName, true)) return false;
-            // The new name keeps the clip's output directory and the source file's extension. For
+            // The new name keeps the clip's output directory and the output's extension. For
             // example, an output at d\a.mov with newFileName "b" becomes d\b.mov.
             string fileName = Path.Combine(Path.GetDirectoryName(clip.OutputFileName), newFileName);
-            string extension = Path.GetExtension(clip.FileName);
+            string extension = Path.GetExtension(clip.OutputFileName);
             if (!String.IsNullOrEmpty(extension))
             {
-                fileName = Path.ChangeExtension(fileName, Path.GetExtension(clip.FileName));
+                fileName = Path.ChangeExtension(fileName, extension);
             }
 
             bool performUndo = false;
@@ -1806,17 +1805,17 @@ namespace melveLia.MedullaClr.MediaClr.Service
                     }
 
                     CopyExternalClipDataBySerializer(clip, myClip, moveExtraData);
+                    BinClips.Add(myClip);
+                    BinClips.MoveAfter(myClip, clip);
                     if (UndoService != null)
                     {
-                        // The mementos are registered before the clip is added, so the order
-                        // snapshot holds the pre-duplicate order.
+                        // As in PrivateAddMedia, the mementos follow the add, so the order snapshot
+                        // holds the clip when undo replays them in reverse.
                         UndoService.AddMementoWrapper(new UndoMementoClip(this, myClip, UndoCmd.AddClip));
                         UndoService.AddMementoWrapper(new UndoMementoClip(this, BinClips, UndoCmd.ClipOrder));
                         UndoService.AddMementoWrapper(new UndoMementoClip(this, UndoCmd.CaretClip));
                         performUndo = true;
                     }
-                    BinClips.Add(myClip);
-                    BinClips.MoveAfter(myClip, clip);
 
                     if (selectNewClip)
                     {
@@ -1917,9 +1916,9 @@ namespace melveLia.MedullaClr.MediaClr.Service
         {
             SerializeMediaClipEventArgs sargs = new SerializeMediaClipEventArgs();
             if (vs == null) throw new NullReferenceException("vs");
+            if (inf == null) inf = new ImportMediaClipCollectionInfo();
             InternalDeserializeClips(vs, inf);
-            // This needs a non-null inf with ClipInfos filled in by the collection's
-            // deserialization.
+            // The collection's deserialization fills inf.ClipInfos.
             foreach (ImportMediaClipInfo imi in inf.ClipInfos)
             {
                 MediaClip clip = BinClips.FindByGID(imi.CurrentGID);
