@@ -5,7 +5,12 @@ using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
+using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr.Krypton;
+using melveLia.MedullaClr.MediaClr.Service;
+using melveLia.pApplication;
+using melveLia.pProject;
+using Localize = melveLia.MedullaClr.MediaClr.Krypton.Localize;
 
 namespace melveLia.VideoConverter
 {
@@ -14,6 +19,18 @@ namespace melveLia.VideoConverter
         private System.ComponentModel.IContainer components;
 
         #region InnerComponents
+        private ApplicationServiceComponent applicationService;
+        private MedullaUndoServiceComponentClr undoService;
+        private ProjectManagerComponent projectManager;
+        private MediaServiceComponent caretMediaService;
+        private MediaPropertyComponent mediaProperty;
+        private MediaPlaybackComponent mediaPlayback;
+        private MediaBinComponent mediaBinSource;
+        private MediaBinComponent mediaBinTarget;
+        private MediaTranscodeServiceComponent mediaTranscodeService;
+        private MediaExportBinServiceComponent mediaExportBinService;
+        private MediaSingletonComponent mediaSingleton;
+        private AppKeysComponent appKeys;
         private KryptonRibbon ribbon;
         private KryptonRibbonContext ribbonExportContext;
         private KryptonRibbonTab ribbonMediaTab;
@@ -96,6 +113,18 @@ namespace melveLia.VideoConverter
         private void InitializeComponent()
         {
             components = new Container();
+            applicationService = new ApplicationServiceComponent(components);
+            undoService = new MedullaUndoServiceComponentClr(components);
+            projectManager = new ProjectManagerComponent(components);
+            caretMediaService = new MediaServiceComponent(components);
+            mediaProperty = new MediaPropertyComponent(components);
+            mediaPlayback = new MediaPlaybackComponent(components);
+            mediaBinSource = new MediaBinComponent(components);
+            mediaBinTarget = new MediaBinComponent(components);
+            mediaTranscodeService = new MediaTranscodeServiceComponent(components);
+            mediaExportBinService = new MediaExportBinServiceComponent(components);
+            mediaSingleton = new MediaSingletonComponent(components);
+            appKeys = new AppKeysComponent(components);
             ribbon = new KryptonRibbon();
             ribbonExportContext = new KryptonRibbonContext();
             ribbonMediaTab = new KryptonRibbonTab();
@@ -173,10 +202,49 @@ namespace melveLia.VideoConverter
             viewSplit.Panel1.SuspendLayout();
             viewSplit.Panel2.SuspendLayout();
             viewSplit.SuspendLayout();
+            ((ISupportInitialize)undoService).BeginInit();
+            ((ISupportInitialize)mediaBinSource).BeginInit();
+            ((ISupportInitialize)mediaBinTarget).BeginInit();
+            ((ISupportInitialize)mediaTranscodeService).BeginInit();
             ((ISupportInitialize)frameViewPanel).BeginInit();
             ((ISupportInitialize)trimmingPanel).BeginInit();
             statusBar.SuspendLayout();
             SuspendLayout();
+            // 
+            // projectManager
+            // 
+            projectManager.MediaBinSource = mediaBinSource;
+            projectManager.MediaBinTarget = mediaBinTarget;
+            projectManager.UndoService = undoService;
+            // 
+            // mediaProperty
+            // 
+            mediaProperty.MediaService = caretMediaService;
+            // 
+            // mediaPlayback
+            // 
+            mediaPlayback.MediaProperty = mediaProperty;
+            // 
+            // mediaBinSource
+            // 
+            mediaBinSource.CaretMediaProperty = mediaProperty;
+            mediaBinSource.CaretMediaService = caretMediaService;
+            mediaBinSource.ProjectManager = projectManager;
+            mediaBinSource.UndoService = undoService;
+            // 
+            // mediaBinTarget
+            // 
+            mediaBinTarget.ProjectManager = projectManager;
+            mediaBinTarget.UndoService = undoService;
+            // 
+            // mediaTranscodeService
+            // 
+            mediaTranscodeService.MediaProperty = mediaProperty;
+            mediaTranscodeService.SourceBin = mediaBinSource;
+            // 
+            // appKeys
+            // 
+            appKeys.MainForm = this;
             // 
             // ribbon
             // 
@@ -573,6 +641,10 @@ namespace melveLia.VideoConverter
             viewSplit.Panel1.ResumeLayout(false);
             viewSplit.Panel2.ResumeLayout(false);
             viewSplit.ResumeLayout(false);
+            ((ISupportInitialize)undoService).EndInit();
+            ((ISupportInitialize)mediaBinSource).EndInit();
+            ((ISupportInitialize)mediaBinTarget).EndInit();
+            ((ISupportInitialize)mediaTranscodeService).EndInit();
             ((ISupportInitialize)frameViewPanel).EndInit();
             ((ISupportInitialize)trimmingPanel).EndInit();
             statusBar.ResumeLayout(false);
