@@ -76,7 +76,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
       this.editTableLayoutPanel.Controls.Add(this.videoSizeCheckBox, 1, 7);
       this.editTableLayoutPanel.Controls.Add(this.videoSizeTableLayoutPanel, 2, 7);
       this.editTableLayoutPanel.Controls.Add(this.audioEnableCheckbox, 0, 9);
-      this.editTableLayoutPanel.Controls.Add(this.audioCodecComboBox, 1, 10);
+      this.editTableLayoutPanel.Controls.Add(this.audioCodecComboBox, 2, 10);
       this.editTableLayoutPanel.Controls.Add(this.audioCodecLabel, 1, 10);
       this.editTableLayoutPanel.Controls.Add(this.audioFormatLabel, 1, 11);
       this.editTableLayoutPanel.Controls.Add(this.audioFormatComboBox, 2, 11);

@@ -272,7 +272,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
       videoSizeTableLayoutPanel.Visible = VideoSizeEnabled;
       audioCodecComboBox.Enabled = editable && AudioEnabled;
       audioFormatComboBox.Enabled = editable && AudioEnabled;
-      encodeProfileComboBox.Enabled = editable && AudioEnabled;
+      encodeProfileComboBox.Enabled = editable && VideoEnabled;
     }
 
 

@@ -182,11 +182,15 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 			{
 				try
 				{
-					using (Medulla.PersistentEnvarc(Envarc_Location.Application))
+					using (var persistent = Medulla.PersistentEnvarc(Envarc_Location.Application))
 					using (var grp = new ValueSetObject())
 					{
 						grp.Create();
 						grp.SetSINT32(Medulla.ValueKey_Selected, (int)value);
+						if (persistent.Contains(EnvGrpID))
+							persistent.GetValueSet(EnvGrpID).SetSINT32(Medulla.ValueKey_Selected, (int)value);
+						else
+							persistent.SetValueSet(EnvGrpID, grp);
 					}
 				}
 				catch (Exception ex) { Medulla.DebugException(ex); }

@@ -202,7 +202,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                 if (MediaTranscodeService.CurrentStatus == MediaTranscodeServiceComponent.ProcessStatus.Started)
                 {
                     double now = Performence.PerformanceTime();
-                    float prog = MediaTranscodeService.ProgressTotal;
+                    float prog = Math.Max(0f, Math.Min(1f, MediaTranscodeService.ProgressTotal));
                     int progClipNo = MediaTranscodeService.ProgressCurrentClipNumber;
                     int progClipTotal = MediaTranscodeService.ProgressTotalClipCount;
                     double estRemain = -1.0;
@@ -210,14 +210,14 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 
                     totalProgressBar.Style = ProgressBarStyle.Blocks;
                     // ProgressTotal is taken as a fraction from 0 to 1, scaled to the bar's
-                    // Maximum of 1000, so 0.25 becomes 250. A value outside that range makes
-                    // ProgressBar.Value throw.
+                    // Maximum of 1000, so 0.25 becomes 250. A value outside that range is clamped
+                    // to it, since ProgressBar.Value would throw.
                     totalProgressBar.Value = (int)(prog * totalProgressBar.Maximum);
                     localProgressBar.Style = ProgressBarStyle.Blocks;
                     // The per-clip bar is scaled by the total bar's Maximum. This only matches
                     // because both bars have Maximum set to 1000 in the designer code, so changing
                     // one Maximum alone breaks the scaling.
-                    localProgressBar.Value = (int)(MediaTranscodeService.ProgressLocal * totalProgressBar.Maximum);
+                    localProgressBar.Value = (int)(Math.Max(0f, Math.Min(1f, MediaTranscodeService.ProgressLocal)) * totalProgressBar.Maximum);
 
                     // The title shows the overall percentage and the clip counter, for example
                     // "42.50% (2/5) - ". decoderName is always empty here.
