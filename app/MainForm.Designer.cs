@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
 using melveLia.MedullaClr;
+using melveLia.MedullaClr.MediaClr.FormControls;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.pApplication;
@@ -31,6 +32,13 @@ namespace melveLia.VideoConverter
         private MediaExportBinServiceComponent mediaExportBinService;
         private MediaSingletonComponent mediaSingleton;
         private AppKeysComponent appKeys;
+        private UpdateCheckComponentClr updateCheck;
+        private MediaTranscodeProgressComponent mediaTranscodeProgress;
+        private HelpProvider helpProvider;
+        private RibbonMediaTranscodeUIGrearComponent ribbonMediaTranscode;
+        private FrameViewControl mainFrameView;
+        private MediaBinListViewControl mediaBinSourceListView;
+        private MediaBinListViewControl mediaBinTargetListView;
         private KryptonRibbon ribbon;
         private KryptonRibbonContext ribbonExportContext;
         private KryptonRibbonTab ribbonMediaTab;
@@ -125,6 +133,13 @@ namespace melveLia.VideoConverter
             mediaExportBinService = new MediaExportBinServiceComponent(components);
             mediaSingleton = new MediaSingletonComponent(components);
             appKeys = new AppKeysComponent(components);
+            updateCheck = new UpdateCheckComponentClr(components);
+            mediaTranscodeProgress = new MediaTranscodeProgressComponent(components);
+            helpProvider = new HelpProvider();
+            ribbonMediaTranscode = new RibbonMediaTranscodeUIGrearComponent(components);
+            mainFrameView = new FrameViewControl();
+            mediaBinSourceListView = new MediaBinListViewControl();
+            mediaBinTargetListView = new MediaBinListViewControl();
             ribbon = new KryptonRibbon();
             ribbonExportContext = new KryptonRibbonContext();
             ribbonMediaTab = new KryptonRibbonTab();
@@ -206,6 +221,8 @@ namespace melveLia.VideoConverter
             ((ISupportInitialize)mediaBinSource).BeginInit();
             ((ISupportInitialize)mediaBinTarget).BeginInit();
             ((ISupportInitialize)mediaTranscodeService).BeginInit();
+            ((ISupportInitialize)mediaTranscodeProgress).BeginInit();
+            ((ISupportInitialize)ribbonMediaTranscode).BeginInit();
             ((ISupportInitialize)frameViewPanel).BeginInit();
             ((ISupportInitialize)trimmingPanel).BeginInit();
             statusBar.SuspendLayout();
@@ -245,6 +262,113 @@ namespace melveLia.VideoConverter
             // appKeys
             // 
             appKeys.MainForm = this;
+            // 
+            // mediaTranscodeProgress
+            // 
+            mediaTranscodeProgress.MediaTranscodeService = mediaTranscodeService;
+            mediaTranscodeProgress.ParentForm = this;
+            // 
+            // ribbonMediaTranscode
+            // 
+            ribbonMediaTranscode.ApplicationMainForm = this;
+            ribbonMediaTranscode.ApplicationService = applicationService;
+            ribbonMediaTranscode.AppKeys = appKeys;
+            ribbonMediaTranscode.CaretMediaService = caretMediaService;
+            ribbonMediaTranscode.CutAndAddClipButton = cutAndAddClipButton;
+            ribbonMediaTranscode.HelpFileName = "Help/VideoConverter.html";
+            ribbonMediaTranscode.HelpFileNamePDF = "Help/VideoConverter.pdf";
+            ribbonMediaTranscode.HelpProvider = helpProvider;
+            ribbonMediaTranscode.ImportFolderAsSequences = true;
+            ribbonMediaTranscode.LoadStartupMedia = true;
+            ribbonMediaTranscode.LoadStartupProject = true;
+            ribbonMediaTranscode.LoggingPrintContextMenuItem = loggingPrintContextMenuItem;
+            ribbonMediaTranscode.LoggingSavePdfContextMenuItem = loggingSavePdfContextMenuItem;
+            ribbonMediaTranscode.LoggingShowContextMenuItem = loggingShowContextMenuItem;
+            ribbonMediaTranscode.MainFrameView = mainFrameView;
+            ribbonMediaTranscode.MediaBinSource = mediaBinSource;
+            ribbonMediaTranscode.MediaBinSourceListView = mediaBinSourceListView;
+            ribbonMediaTranscode.MediaBinTarget = mediaBinTarget;
+            ribbonMediaTranscode.MediaBinTargetListView = mediaBinTargetListView;
+            ribbonMediaTranscode.MediaExportBinService = mediaExportBinService;
+            ribbonMediaTranscode.MediaPlayback = mediaPlayback;
+            ribbonMediaTranscode.MediaProperty = mediaProperty;
+            ribbonMediaTranscode.MediaTranscodeProgress = mediaTranscodeProgress;
+            ribbonMediaTranscode.MediaTranscodeService = mediaTranscodeService;
+            ribbonMediaTranscode.ProjectAppendContextMenuItem = projectAppendContextMenuItem;
+            ribbonMediaTranscode.ProjectCreateTeamContextMenuItem = projectCreateTeamContextMenuItem;
+            ribbonMediaTranscode.ProjectExportTeamContextMenuItem = projectExportTeamContextMenuItem;
+            ribbonMediaTranscode.ProjectImportTeamContextMenuItem = projectImportTeamContextMenuItem;
+            ribbonMediaTranscode.ProjectManager = projectManager;
+            ribbonMediaTranscode.ProjectMediaExportContextMenuItem = projectMediaExportContextMenuItem;
+            ribbonMediaTranscode.ProjectMediaImportContextMenuItem = projectMediaImportContextMenuItem;
+            ribbonMediaTranscode.ProjectNewContextMenuItem = projectNewContextMenuItem;
+            ribbonMediaTranscode.ProjectOpenContextMenuItem = projectOpenContextMenuItem;
+            ribbonMediaTranscode.ProjectSaveAsContextMenuItem = projectSaveAsContextMenuItem;
+            ribbonMediaTranscode.ProjectSaveContextMenuItem = projectSaveContextMenuItem;
+            ribbonMediaTranscode.PublicAppName = "Video Converter";
+            ribbonMediaTranscode.Ribbon = ribbon;
+            ribbonMediaTranscode.RibbonClearSourceMediaBinButton = ribbonClearSourceMediaBinButton;
+            ribbonMediaTranscode.RibbonExportCombineVideos = ribbonExportCombineVideos;
+            ribbonMediaTranscode.RibbonExportContainerMOVButton = ribbonExportContainerMOVButton;
+            ribbonMediaTranscode.RibbonExportContainerMP4Button = ribbonExportContainerMP4Button;
+            ribbonMediaTranscode.RibbonExportContext = ribbonExportContext;
+            ribbonMediaTranscode.RibbonExportDirPathCombobox = ribbonExportDirPathCombobox;
+            ribbonMediaTranscode.RibbonExportIntoDirCheckbox = ribbonExportIntoDirCheckbox;
+            ribbonMediaTranscode.RibbonExportOnlyWorkareaCheckbox = ribbonExportOnlyWorkareaCheckbox;
+            ribbonMediaTranscode.RibbonExportQualityCombobox = ribbonExportQualityCombobox;
+            ribbonMediaTranscode.RibbonExportTab = ribbonExportTab;
+            ribbonMediaTranscode.RibbonExportUseSourceFileDateStamp = ribbonExportUseSourceFileDateStamp;
+            ribbonMediaTranscode.RibbonImportMediaButton = ribbonImportMediaButton;
+            ribbonMediaTranscode.RibbonPublicationRibbonGroupLines = ribbonPublicationRibbonGroupLines;
+            ribbonMediaTranscode.RibbonSceneDetectionCheckButton = ribbonSceneDetectionCheckButton;
+            ribbonMediaTranscode.RibbonSplitscreenHorizontalButton = ribbonSplitscreenHorizontalButton;
+            ribbonMediaTranscode.RibbonSplitscreenSourceButton = ribbonSplitscreenSourceButton;
+            ribbonMediaTranscode.RibbonSplitscreenTargetButton = ribbonSplitscreenTargetButton;
+            ribbonMediaTranscode.RibbonSplitscreenVerticalButton = ribbonSplitscreenVerticalButton;
+            ribbonMediaTranscode.RibbonStartExportButton = ribbonStartExportButton;
+            ribbonMediaTranscode.RibbonUIInputDeviceBinCheckbox = ribbonUIInputDeviceBinCheckbox;
+            ribbonMediaTranscode.RibbonUILoggingBinCheckbox = ribbonUILoggingBinCheckbox;
+            ribbonMediaTranscode.RibbonUIMediaBinCheckbox = ribbonUIMediaBinCheckbox;
+            ribbonMediaTranscode.RibbonUIPresetsBinCheckbox = ribbonUIPresetsBinCheckbox;
+            ribbonMediaTranscode.RibbonUIVideoScopeBinCheckbox = ribbonUIVideoScopeBinCheckbox;
+            ribbonMediaTranscode.StatusBar = statusBar;
+            ribbonMediaTranscode.StatusBarMediaDurationLabel = statusBarMediaDurationLabel;
+            ribbonMediaTranscode.StatusBarMediaRangeLabel = statusBarMediaRangeLabel;
+            ribbonMediaTranscode.StatusBarProgressBar = statusBarProgressBar;
+            ribbonMediaTranscode.StatusBarProgressLabel = statusBarProgressLabel;
+            ribbonMediaTranscode.StatusBarVideoFieldOrderLabel = statusBarVideoFieldOrderLabel;
+            ribbonMediaTranscode.StatusBarVideoFormatLabel = statusBarVideoFormatLabel;
+            ribbonMediaTranscode.StatusBarVideoRateLabel = statusBarVideoRateLabel;
+            ribbonMediaTranscode.TrimmingCheckButton = trimmingCheckButton;
+            ribbonMediaTranscode.TutorialEnabled = true;
+            ribbonMediaTranscode.UndoEnabled = true;
+            ribbonMediaTranscode.UndoService = undoService;
+            ribbonMediaTranscode.UpdateCheck = updateCheck;
+            ribbonMediaTranscode.InternalAppName = "VideoConverter";
+            ribbonMediaTranscode.UseMediaExport2021 = true;
+            ribbonMediaTranscode.UseSceneDetection = true;
+            // 
+            // mainFrameView
+            // 
+            mainFrameView.Dock = DockStyle.Fill;
+            mainFrameView.MediaBin = mediaBinSource;
+            mainFrameView.MediaProperty = mediaProperty;
+            mainFrameView.Name = "mainFrameView";
+            mainFrameView.TabIndex = 0;
+            // 
+            // mediaBinSourceListView
+            // 
+            mediaBinSourceListView.Dock = DockStyle.Fill;
+            mediaBinSourceListView.MediaBin = mediaBinSource;
+            mediaBinSourceListView.Name = "mediaBinSourceListView";
+            mediaBinSourceListView.TabIndex = 0;
+            // 
+            // mediaBinTargetListView
+            // 
+            mediaBinTargetListView.Dock = DockStyle.Fill;
+            mediaBinTargetListView.MediaBin = mediaBinTarget;
+            mediaBinTargetListView.Name = "mediaBinTargetListView";
+            mediaBinTargetListView.TabIndex = 0;
             // 
             // ribbon
             // 
@@ -305,6 +429,7 @@ namespace melveLia.VideoConverter
             // 
             // ribbonImportMediaButton
             // 
+            ribbonImportMediaButton.ButtonType = GroupButtonType.Split;
             ribbonImportMediaButton.TextLine1 = Localize.Button_ImportMedia_2D7461E58A9F4249B74614AC2C3E5127;
             // 
             // ribbonClearSourceMediaBinButton
@@ -559,18 +684,21 @@ namespace melveLia.VideoConverter
             // 
             // sourceMediaBinPanel
             // 
+            sourceMediaBinPanel.Controls.Add(mediaBinSourceListView);
             sourceMediaBinPanel.Dock = DockStyle.Fill;
             sourceMediaBinPanel.Name = "sourceMediaBinPanel";
             sourceMediaBinPanel.TabIndex = 0;
             // 
             // frameViewPanel
             // 
+            frameViewPanel.Controls.Add(mainFrameView);
             frameViewPanel.Dock = DockStyle.Fill;
             frameViewPanel.Name = "frameViewPanel";
             frameViewPanel.TabIndex = 0;
             // 
             // targetMediaBinPanel
             // 
+            targetMediaBinPanel.Controls.Add(mediaBinTargetListView);
             targetMediaBinPanel.Dock = DockStyle.Fill;
             targetMediaBinPanel.Name = "targetMediaBinPanel";
             targetMediaBinPanel.TabIndex = 0;
@@ -645,6 +773,8 @@ namespace melveLia.VideoConverter
             ((ISupportInitialize)mediaBinSource).EndInit();
             ((ISupportInitialize)mediaBinTarget).EndInit();
             ((ISupportInitialize)mediaTranscodeService).EndInit();
+            ((ISupportInitialize)mediaTranscodeProgress).EndInit();
+            ((ISupportInitialize)ribbonMediaTranscode).EndInit();
             ((ISupportInitialize)frameViewPanel).EndInit();
             ((ISupportInitialize)trimmingPanel).EndInit();
             statusBar.ResumeLayout(false);

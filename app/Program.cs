@@ -1,9 +1,11 @@
 /*
- * The start of the program: opens the main window. The command line is read by the main
- * window's parts through Environment.GetCommandLineArgs.
+ * The start of the program: loads the program settings, opens the main window and saves the
+ * settings when it closes. The command line is read by the main window's parts through
+ * Environment.GetCommandLineArgs.
  */
 using System;
 using System.Windows.Forms;
+using melveLia.MedullaClr.MediaClr.Krypton;
 
 namespace melveLia.VideoConverter
 {
@@ -14,7 +16,9 @@ namespace melveLia.VideoConverter
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            RibbonMediaTranscodeUIGrearComponent.LoadProgramSettings();
             Application.Run(new MainForm());
+            RibbonMediaTranscodeUIGrearComponent.SaveProgramSettings();
         }
     }
 }

@@ -15,34 +15,6 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 
     public partial class RibbonMediaTranscodeUIGrearComponent : Component, ISupportInitialize, IAppKeyCodeHandler
     {
-        /// <summary>
-        /// The setter moves the SelectedIndexChanged subscription from the old combo to the new
-        /// one, so only the currently assigned combo drives the profile. Assigning the same
-        /// instance again is a no-op, which avoids a double subscription.
-        /// </summary>
-        [Category("Ribbon Control"), DefaultValue(typeof(KryptonRibbonGroupComboBox), "null")]
-        public KryptonRibbonGroupComboBox RibbonExportQualityCombobox
-        {
-            get
-            {
-                return this.mRibbonExportQualityCombobox;
-            }
-            set
-            {
-                if (this.mRibbonExportQualityCombobox != value)
-                {
-                    if (this.mRibbonExportQualityCombobox != null)
-                    {
-                        this.mRibbonExportQualityCombobox.SelectedIndexChanged -= new EventHandler(this.RibbonExportQualityCombobox_SelectedIndexChanged);
-                    }
-                    this.mRibbonExportQualityCombobox = value;
-                    if (this.mRibbonExportQualityCombobox != null)
-                    {
-                        this.mRibbonExportQualityCombobox.SelectedIndexChanged += new EventHandler(this.RibbonExportQualityCombobox_SelectedIndexChanged);
-                    }
-                }
-            }
-        }
         private void RibbonExportQualityCombobox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Service changes are pushed only when notifications are not suppressed

@@ -453,7 +453,7 @@ public partial class RibbonMediaTranscodeUIGrearComponent : System.ComponentMode
 	}
 
 	/// <summary>
-	/// Read by PrepareMediaExport. Licensed turns tryout mode off, DurationRestriction warns but
+	/// Read by PrepareMediaExport. None turns tryout mode off, DurationRestriction warns but
 	/// still exports, and Blocking refuses export in tryout mode.
 	/// </summary>
 	[Category("Config")]
@@ -999,97 +999,98 @@ public partial class RibbonMediaTranscodeUIGrearComponent : System.ComponentMode
 		return hasStarted;
 	}
 
-	/// <summary>
-	/// Missing services throw. Failed checks return false after showing a message. Order matters,
-	/// because playback is stopped and the target bin is cleared before the codec, enabled and
-	/// licence checks run.
-	/// </summary>
-	bool PrepareMediaExport()
-	{
-		if(MediaTranscodeService == null)
-			throw new NullReferenceException("MediaTranscodeService");
+    public enum TryoutBehavior { None, DurationRestriction, Blocking }
 
-		if(MediaBinTarget == null)
-			throw new NullReferenceException("MediaBinTarget");
+    /// <summary>
+    /// Returns true only when the export may proceed. Every false return has already shown the user
+    /// a message or dialog, so callers should just abort.
+    /// </summary>
+    private bool PrepareMediaExport()
+    {
+      if (MediaTranscodeService == null)
+        throw new ArgumentNullException(SYMBOL.NAME(() => MediaTranscodeService));
+      if (MediaBinTarget == null)
+        throw new ArgumentNullException(SYMBOL.NAME(() => MediaBinTarget));
+      if (MediaBinSource == null)
+        throw new ArgumentNullException(SYMBOL.NAME(() => MediaBinSource));
 
-		if(MediaBinSource == null)
-			throw new NullReferenceException("MediaBinSource");
+      string DialogTitle = Localize.Title_Information_58C9BE9A8F304891AFA16494DC05C8D8;
+      string DialogMessage = Localize.Dialog_ExportRestrict2Sec_122804FB4FC14355935B420C9E9613BC;
+      string TranscoderNotInstalled = Localize.Dialog_CodecsNotInstalled_2556C00438DF448CAB9716ECA5798DBC;
 
-		string title = Localize.Title_Information_58C9BE9A8F304891AFA16494DC05C8D8;
-		string restrictionMsg = Localize.Dialog_ExportRestrict2Sec_122804FB4FC14355935B420C9E9613BC;
-		string nocodMsg = Localize.Dialog_CodecsNotInstalled_2556C00438DF448CAB9716ECA5798DBC;
+      // Ensure that the source player has been stopped
+      if (MediaPlayback != null)
+        MediaPlayback.Stop();
 
-		MediaPlayback?.Stop();
+      // Clear the media bin for the export process
+      MediaBinTarget.ClearBin(true);
 
-		// Cleared before any check can refuse, so a refused export still leaves the target bin
-		// empty.
-		MediaBinTarget.ClearBin(true);
+      if (MediaSingletonComponent.Singleton == null)
+        throw new ArgumentNullException(SYMBOL.NAME(() => MediaSingletonComponent.Singleton));
+      // The check for an installed transcoder comes before the export-enabled and licence checks,
+      // so a missing codec install is always reported first. The target bin has already been
+      // cleared by this point even when false is returned.
+      if (!MedullaMedia.HasInstalledMediaTranscoder())
+      {
+        // When no transcoder is installed, show a notification and maybe ask the user for the recommended codecs list.
+        MessageBox.Show(TranscoderNotInstalled, DialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MediaSingletonComponent.Singleton.PerformInstallRecommendedCodecs();
+        return false;
+      }
 
-		if(MediaSingletonComponent.Singleton == null)
-			throw new NullReferenceException("MediaSingletonComponent.Singleton");
+      if (!MediaBinSource.ExportMediaEnabled)
+      {
+        ShowExportMediaDisabled();
+        return false;
+      }
 
+      // With TryoutBehavior.None, tryout is always forced off, so only the extended-feature check
+      // below can turn it on again.
+      if (Tryout == TryoutBehavior.None)
+      {
+        // The licensing system does not support the concept of tryout limitations.
+        // Therefore ensure that tryout is off.
+        (MediaTranscodeService as MediaTranscodeServiceComponent).TryoutMode = false;
+      }
+      else
+      {
+        // Update tryout mode, because user might just have unlocked the app which was still in tryout
+        if (ApplicationService != null)
+          MediaTranscodeService.TryoutMode = !FormUnlock.IsUnlocked(ApplicationService);
+      }
 
-		// Check for codecs
-		if(!MedullaMedia.HasInstalledMediaTranscoder())
-		{
-			MessageBox.Show(nocodMsg, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-			// After the warning, the recommended codec install is started, and this attempt is
-			// abandoned either way.
-			MediaSingletonComponent.Singleton.PerformInstallRecommendedCodecs();
-			return false;
-		}
+      // Check extended export
+      String reqFeature;
+      // When extended export features are required but not licensed, tryout mode is forced on even
+      // if the app is unlocked. With BlockUnlicenedExtendedExport set, the export is refused here;
+      // otherwise it goes on under the tryout rules below.
+      if (OnExportRequiresExtendedLiz(out reqFeature) && !ShowDialogIfNoExtended(reqFeature))
+      {
+        // We need to assume tryout enabled in case extended export features are not allowed.
+        (MediaTranscodeService as MediaTranscodeServiceComponent).TryoutMode = true;
+        if (BlockUnlicenedExtendedExport)
+          return false;
+      }
 
-
-		if(!MediaBinSource.ExportMediaEnabled)
-		{
-			ShowExportMediaDisabled();
-			return false;
-		}
-
-
-		// Without an application service and no Licensed setting, TryoutMode keeps whatever value
-		// it already had.
-		if(Tryout == TryoutBehavior.Licensed)
-			MediaTranscodeService.TryoutMode = false;
-		else if(ApplicationService != null)
-			MediaTranscodeService.TryoutMode = FormUnlock.IsUnlocked(ApplicationService) == false;
-
-		string optionalLiz;
-		// If the extended licence dialog returns false, tryout mode is forced even for licensed
-		// builds. BlockUnlicenedExtendedExport then refuses the export entirely.
-		if(this.OnExportRequiresExtendedLiz(out optionalLiz))
-		{
-			if(!ShowDialogIfNoExtended(optionalLiz))
-			{
-				MediaTranscodeService.TryoutMode = true;
-				if(BlockUnlicenedExtendedExport)
-				{
-					return false;
-				}
-			}
-		}
-
-		// Tryout mode can be set here even under Licensed, through the extended licence step. In
-		// that case neither switch case matches and the export proceeds with no message.
-		if(MediaTranscodeService.TryoutMode == true)
-		{
-			switch(Tryout)
-			{
-			case TryoutBehavior.DurationRestriction:
-			{
-				MessageBox.Show(restrictionMsg, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				break;
-			}
-			case TryoutBehavior.Blocking:
-			{
-				MessageBox.Show("Export is blocked in tryout mode", title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				return false;
-			}
-			}
-		}
-
-		return true;
-	}
+      // TryoutMode here reflects the last write above: forced off for None, set from the unlock
+      // state, or forced on by the extended-feature check. DurationRestriction only warns and
+      // still returns true, while Blocking refuses the export.
+      if (MediaTranscodeService.TryoutMode)
+      {
+        switch (Tryout)
+        {
+          case TryoutBehavior.DurationRestriction:
+            MessageBox.Show(DialogMessage, DialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            break;
+          case TryoutBehavior.Blocking:
+            MessageBox.Show("Export is blocked in tryout mode", DialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return false;
+          default: break;
+        }
+      }
+     
+      return true;
+    }
 	/// <summary>
 	/// Returns true only when the build has expired and ExpireAction is 0. With expiry enabled, a
 	/// missing main form throws even before the date is checked.

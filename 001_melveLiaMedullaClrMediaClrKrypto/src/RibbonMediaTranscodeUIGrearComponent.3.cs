@@ -20,7 +20,6 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
     using System.Threading;
     using System.Windows.Forms;
     using melveLia.pSystemClr;
-    using melveLia.pInternetClr;
     using System.Runtime.Versioning;
     using melveLia.MedullaClr;
     using System.Diagnostics.CodeAnalysis;
@@ -332,8 +331,8 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
             this.mQATUndoButton.Text = Localize.Button_Undo_EAF9C9C1FFF4450BBC907B1F4BA79E07;
             this.mQATRedoButton.Text = Localize.Button_Redo_AC24E51DC5424A208BE5232E184E9434;
 
-            this.SetTooltipText(this.mQATUndoButton, Localize.ToolTip_Undo_BAB90D684CE949949B21F4263B6E5269);
-            this.SetTooltipText(this.mQATRedoButton, Localize.ToolTip_Redo_1A518E004463414B8F589A0CD6073FF1);
+            SetTooltipText(this.mQATUndoButton, Localize.ToolTip_Undo_BAB90D684CE949949B21F4263B6E5269);
+            SetTooltipText(this.mQATRedoButton, Localize.ToolTip_Redo_1A518E004463414B8F589A0CD6073FF1);
 
             this.mQATUndoButton.Click += this.QATUndoButton_Click;
             this.mQATRedoButton.Click += this.QATRedoButton_Click;

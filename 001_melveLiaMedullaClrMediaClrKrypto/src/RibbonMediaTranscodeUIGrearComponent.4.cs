@@ -17,11 +17,9 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
     using ComponentFactory.Krypton.Workspace;
     using melveLia.MedullaClr;
     using melveLia.MedullaClr.MediaClr;
-    using melveLia.MedullaClr.MediaClr.CutDemo;
-    using melveLia.MedullaClr.MediaClr.Formcontrols.CoolButtons;
     using melveLia.MedullaClr.MediaClr.Service;
     using melveLia.MedullaClr.MediaClr.SuperMedia;
-    using melveLia.MedullaClr.UpdateCheckComponentClr;
+    using static melveLia.MedullaClr.UpdateCheckComponentClr;
     using melveLia.pSystemClr;
     using System;
     using System.ComponentModel;
@@ -368,11 +366,6 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
             // These controls are managed here only when the 2021 export layout is off.
             if (!UseMediaExport2021)
             {
-                // Read from the check box as it stands on entry, before the sync below, so the
-                // advanced options follow the check box's current state; a missing check box
-                // counts as unchecked.
-                bool advancedExportEnabled = RibbonExportCombineVideos == null || !RibbonExportCombineVideos.Checked;
-
                 if (RibbonExportCombineVideos != null)
                 {
                     RibbonExportCombineVideos.Enabled = MediaTranscodeService != null;
@@ -383,6 +376,10 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                         RibbonExportCombineVideos.Checked = !MediaTranscodeService.CreateSingleFiles;
                     }
                 }
+                // Read from the check box after the sync above, so the advanced options follow
+                // the service; a missing check box counts as unchecked.
+                bool advancedExportEnabled = RibbonExportCombineVideos == null || !RibbonExportCombineVideos.Checked;
+
                 if (RibbonExportUseSourceFileDateStamp != null)
                 {
                         RibbonExportUseSourceFileDateStamp.Enabled = advancedExportEnabled;

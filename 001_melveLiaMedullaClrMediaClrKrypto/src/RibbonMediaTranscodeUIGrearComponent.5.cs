@@ -758,7 +758,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
         /// </summary>
         private bool ShowSystemHighDPINotSupported() {
             if (ApplicationMainForm != null) {
-                if (ApplicationMainForm.DeviceDpi != 96) {
+                if (melveLia.MedullaClr.MediaClr.FormControls.HighDpiSupport.ToPixelDisplay(new System.Drawing.Size(96, 96)).Width != 96) {
                     bool problematic = false;
                     OperatingSystem os = System.Environment.OSVersion;
                     Version windows = os.Version;

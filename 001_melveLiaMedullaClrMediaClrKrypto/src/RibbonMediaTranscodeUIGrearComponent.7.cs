@@ -10,8 +10,6 @@ using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr;
 using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.MedullaClr.MediaClr.FormControls;
-using melveLia.System;
-using melveLia.System.ComponentModel;
 using ContentAlignment = System.Drawing.ContentAlignment;
 using Size = System.Drawing.Size;
 using Point = System.Drawing.Point;
@@ -251,9 +249,9 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 
         void MediaTranscodeProgress_CreateProgressForm(object sender, MediaTranscodeProgressComponent.CreateProgressFormEventArgs e)
         {
-            // Every progress request gets a new FormTranscode instance from here, used as the
-            // progress form interface.
-            e.ProgressForm = (IMediaTranscodeProgressForm) new FormTranscode();
+            // Every progress request gets a new FormExportProgress instance from here, linked to
+            // the progress component's transcode service and used as the progress form interface.
+            e.ProgressForm = (IMediaTranscodeProgressForm) new FormExportProgress() { MediaTranscodeService = MediaTranscodeProgress.MediaTranscodeService };
         }
         #endregion
 
@@ -1103,15 +1101,15 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
             try
             {
                 // The button stays disabled while the export runs, so a second click cannot start
-                // a parallel export. The finally block turns it back on even when the export
-                // throws, so a failed export never leaves the button dead.
+                // a parallel export. The finally block sets it from StartEnabled again, also when
+                // the export throws, so a failed export never leaves the button dead.
                 mRibbonStartExportButton.Enabled = false;
                 // Perform encoding/transcoding/writing the Export-Project to Disk
                 PerformExportPublish();
             }
             finally
             {
-                mRibbonStartExportButton.Enabled = true;
+                mRibbonStartExportButton.Enabled = MediaTranscodeService != null && MediaTranscodeService.StartEnabled;
             }
         }
         #endregion

@@ -14,15 +14,6 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Workspace;
 using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr.Service;
-using melveLia.MedullaClr.MediaClr.UI;
-using melveLia.MedullaClr.MediaClr.UI.Efx;
-using melveLia.MedullaClr.MediaClr.UI.Efx.Result;
-using melveLia.MedullaClr.MediaClr.UI.Media;
-using melveLia.MedullaClr.MediaClr.UI.Profile;
-using melveLia.MedullaClr.MediaClr.UI.Properties;
-using melveLia.MedullaClr.MediaClr.UI.Structure;
-using melveLia.MedullaClr.MediaClr.UI.Submenu;
-using melveLia.MedullaClr.MediaClr.UI.VideoEngine;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -37,6 +28,35 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
     {
         #region FileRibbonLoad
 
+
+        /// <summary>
+        /// The setter moves the SelectedIndexChanged subscription from the old combo to the new
+        /// one, so only the currently assigned combo drives the profile. Assigning the same
+        /// instance again is a no-op, which avoids a double subscription.
+        /// </summary>
+        [Category("Ribbon Control"), DefaultValue(typeof(KryptonRibbonGroupComboBox), "null")]
+        public KryptonRibbonGroupComboBox RibbonExportQualityCombobox
+        {
+            get
+            {
+                return this.mRibbonExportQualityCombobox;
+            }
+            set
+            {
+                if (this.mRibbonExportQualityCombobox != value)
+                {
+                    if (this.mRibbonExportQualityCombobox != null)
+                    {
+                        this.mRibbonExportQualityCombobox.SelectedIndexChanged -= new EventHandler(this.RibbonExportQualityCombobox_SelectedIndexChanged);
+                    }
+                    this.mRibbonExportQualityCombobox = value;
+                    if (this.mRibbonExportQualityCombobox != null)
+                    {
+                        this.mRibbonExportQualityCombobox.SelectedIndexChanged += new EventHandler(this.RibbonExportQualityCombobox_SelectedIndexChanged);
+                    }
+                }
+            }
+        }
 
         /// <summary>
         /// Turns the quality combo box selection into MediaTranscodeService.Profile. The index
