@@ -100,6 +100,12 @@ namespace melveLia.VideoConverter
         private KryptonPanel frameViewPanel;
         private KryptonPanel targetMediaBinPanel;
         private KryptonPanel trimmingPanel;
+        private KryptonPanel extrasPanel;
+        private KryptonLabel imageMediaBinPanel;
+        private KryptonLabel presetsPanel;
+        private KryptonLabel loggingPanel;
+        private KryptonLabel videoScopePanel;
+        private KryptonLabel inputDevicePanel;
         private KryptonButton cutAndAddClipButton;
         private KryptonCheckButton trimmingCheckButton;
         private StatusStrip statusBar;
@@ -201,6 +207,12 @@ namespace melveLia.VideoConverter
             frameViewPanel = new KryptonPanel();
             targetMediaBinPanel = new KryptonPanel();
             trimmingPanel = new KryptonPanel();
+            extrasPanel = new KryptonPanel();
+            imageMediaBinPanel = new KryptonLabel();
+            presetsPanel = new KryptonLabel();
+            loggingPanel = new KryptonLabel();
+            videoScopePanel = new KryptonLabel();
+            inputDevicePanel = new KryptonLabel();
             cutAndAddClipButton = new KryptonButton();
             trimmingCheckButton = new KryptonCheckButton();
             statusBar = new StatusStrip();
@@ -347,6 +359,7 @@ namespace melveLia.VideoConverter
             ribbonMediaTranscode.InternalAppName = "VideoConverter";
             ribbonMediaTranscode.UseMediaExport2021 = true;
             ribbonMediaTranscode.UseSceneDetection = true;
+            ribbonMediaTranscode.UIConfigChanged += new EventHandler(ribbonMediaTranscode_UIConfigChanged);
             // 
             // mainFrameView
             // 
@@ -728,6 +741,64 @@ namespace melveLia.VideoConverter
             trimmingCheckButton.TabIndex = 1;
             trimmingCheckButton.Values.Text = Localize.Standard_VideoTrimming_A56BFDE087304BCAB7C502CB2B076302;
             // 
+            // extrasPanel
+            // 
+            extrasPanel.Controls.Add(inputDevicePanel);
+            extrasPanel.Controls.Add(videoScopePanel);
+            extrasPanel.Controls.Add(loggingPanel);
+            extrasPanel.Controls.Add(presetsPanel);
+            extrasPanel.Controls.Add(imageMediaBinPanel);
+            extrasPanel.Dock = DockStyle.Right;
+            extrasPanel.Name = "extrasPanel";
+            extrasPanel.Size = new Size(200, 560);
+            extrasPanel.TabIndex = 3;
+            extrasPanel.Visible = false;
+            // 
+            // imageMediaBinPanel
+            // 
+            imageMediaBinPanel.Dock = DockStyle.Top;
+            imageMediaBinPanel.Name = "imageMediaBinPanel";
+            imageMediaBinPanel.Size = new Size(200, 112);
+            imageMediaBinPanel.TabIndex = 0;
+            imageMediaBinPanel.Values.Text = Localize.Standard_MediaBin_6F0F2ACD9A3245769EA0E30F36C44476;
+            imageMediaBinPanel.Visible = false;
+            // 
+            // presetsPanel
+            // 
+            presetsPanel.Dock = DockStyle.Top;
+            presetsPanel.Name = "presetsPanel";
+            presetsPanel.Size = new Size(200, 112);
+            presetsPanel.TabIndex = 1;
+            presetsPanel.Values.Text = Localize.Standard_Presets_F8BF455BCDED4B7A925DF6C37B4186E7;
+            presetsPanel.Visible = false;
+            // 
+            // loggingPanel
+            // 
+            loggingPanel.Dock = DockStyle.Top;
+            loggingPanel.Name = "loggingPanel";
+            loggingPanel.Size = new Size(200, 112);
+            loggingPanel.TabIndex = 2;
+            loggingPanel.Values.Text = Localize.Title_SaveLogging_26FD34CDCA544155BBB63633C47007FC;
+            loggingPanel.Visible = false;
+            // 
+            // videoScopePanel
+            // 
+            videoScopePanel.Dock = DockStyle.Top;
+            videoScopePanel.Name = "videoScopePanel";
+            videoScopePanel.Size = new Size(200, 112);
+            videoScopePanel.TabIndex = 3;
+            videoScopePanel.Values.Text = Localize.Standard_Histogram_46441B742C0748DC903EACEEB1AAD3D6;
+            videoScopePanel.Visible = false;
+            // 
+            // inputDevicePanel
+            // 
+            inputDevicePanel.Dock = DockStyle.Top;
+            inputDevicePanel.Name = "inputDevicePanel";
+            inputDevicePanel.Size = new Size(200, 112);
+            inputDevicePanel.TabIndex = 4;
+            inputDevicePanel.Values.Text = Localize.Standard_InputDevice_AA0D180C082841DEB482CE1C4B36C479;
+            inputDevicePanel.Visible = false;
+            // 
             // statusBar
             // 
             statusBar.Items.AddRange(new ToolStripItem[] {
@@ -757,6 +828,7 @@ namespace melveLia.VideoConverter
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1024, 720);
             Controls.Add(mainSplit);
+            Controls.Add(extrasPanel);
             Controls.Add(statusBar);
             Controls.Add(ribbon);
             MinimumSize = new Size(800, 600);

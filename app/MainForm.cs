@@ -1,7 +1,10 @@
 /*
  * The main window: the ribbon with its tabs, groups and application menu, the source and target
- * media bin areas, the frame view area with the trimming buttons, and the status bar.
+ * media bin areas, the frame view area with the trimming buttons, the five panels that the
+ * ribbon's UI check boxes show and hide, and the status bar. The ribbon component connects them
+ * to the services.
  */
+using System;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace melveLia.VideoConverter
@@ -11,6 +14,18 @@ namespace melveLia.VideoConverter
         public MainForm()
         {
             InitializeComponent();
+            // The check boxes come back from the settings; the panels follow them from the start.
+            ribbonMediaTranscode_UIConfigChanged(this, EventArgs.Empty);
+        }
+
+        private void ribbonMediaTranscode_UIConfigChanged(object sender, EventArgs e)
+        {
+            imageMediaBinPanel.Visible = ribbonUIMediaBinCheckbox.Checked;
+            presetsPanel.Visible = ribbonUIPresetsBinCheckbox.Checked;
+            loggingPanel.Visible = ribbonUILoggingBinCheckbox.Checked;
+            videoScopePanel.Visible = ribbonUIVideoScopeBinCheckbox.Checked;
+            inputDevicePanel.Visible = ribbonUIInputDeviceBinCheckbox.Checked;
+            extrasPanel.Visible = imageMediaBinPanel.Visible || presetsPanel.Visible || loggingPanel.Visible || videoScopePanel.Visible || inputDevicePanel.Visible;
         }
     }
 }
