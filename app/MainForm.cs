@@ -25,7 +25,7 @@ namespace melveLia.VideoConverter
             loggingPanel.Visible = ribbonUILoggingBinCheckbox.Checked;
             videoScopePanel.Visible = ribbonUIVideoScopeBinCheckbox.Checked;
             inputDevicePanel.Visible = ribbonUIInputDeviceBinCheckbox.Checked;
-            extrasPanel.Visible = imageMediaBinPanel.Visible || presetsPanel.Visible || loggingPanel.Visible || videoScopePanel.Visible || inputDevicePanel.Visible;
+            extrasPanel.Visible = ribbonUIMediaBinCheckbox.Checked || ribbonUIPresetsBinCheckbox.Checked || ribbonUILoggingBinCheckbox.Checked || ribbonUIVideoScopeBinCheckbox.Checked || ribbonUIInputDeviceBinCheckbox.Checked;
         }
     }
 }

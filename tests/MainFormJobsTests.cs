@@ -1,0 +1,520 @@
+// The jobs of the program run through the main window as the program builds it: the ribbon items
+// are clicked, files are dropped on the frame view, keys are pressed on the window. Modal dialogs
+// that open on the way (message boxes, the tryout warning) are closed by a watcher timer and
+// noted; the export dialog is worked by a timer as a user would.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Ribbon;
+using ComponentFactory.Krypton.Toolkit;
+using melveLia.MedullaClr;
+using melveLia.MedullaClr.MediaClr;
+using melveLia.MedullaClr.MediaClr.FormControls;
+using melveLia.MedullaClr.MediaClr.Krypton;
+using melveLia.MedullaClr.MediaClr.Service;
+using melveLia.VideoConverter;
+using Microsoft.Win32;
+using Xunit;
+using KryptonLocalize = melveLia.MedullaClr.MediaClr.Krypton.Localize;
+using Timer = System.Windows.Forms.Timer;
+
+namespace melveLia.Tests
+{
+    public class MainFormJobsTests : IDisposable
+    {
+        private const BindingFlags AnyInstance = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private const string SettingsKey = "RibbonMediaTranscodeUIGrear\\MediaTranscodeServiceSettings";
+
+        private readonly string Dir = Path.Combine(Path.GetTempPath(), "MainFormJobsTests-" + Guid.NewGuid().ToString("N"));
+        private readonly Dictionary<string, object> SavedSettings = new Dictionary<string, object>();
+        private readonly List<string> Dismissed = new List<string>();
+        private readonly Timer Watcher = new Timer { Interval = 100 };
+        private readonly List<Type> Driven = new List<Type>();
+
+        public MainFormJobsTests()
+        {
+            Directory.CreateDirectory(Dir);
+            using (RegistryKey key = Application.UserAppDataRegistry.OpenSubKey(SettingsKey))
+                if (key != null)
+                    foreach (string name in key.GetValueNames())
+                        SavedSettings[name] = key.GetValue(name);
+            // Closes every modal dialog that no test step works, e.g. message boxes.
+            Watcher.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !Driven.Contains(f.GetType())).ToArray())
+                {
+                    Dismissed.Add(dialog.GetType().Name + ": " + dialog.Text);
+                    dialog.Close();
+                }
+            };
+            Watcher.Start();
+        }
+
+        public void Dispose()
+        {
+            Watcher.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Dispose();
+            Application.UserAppDataRegistry.DeleteSubKeyTree(SettingsKey, false);
+            if (SavedSettings.Count > 0)
+                using (RegistryKey key = Application.UserAppDataRegistry.CreateSubKey(SettingsKey))
+                    foreach (var value in SavedSettings)
+                        key.SetValue(value.Key, value.Value);
+            Directory.Delete(Dir, true);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            FieldInfo field = null;
+            while (field == null && type != null)
+            {
+                field = type.GetField(name, AnyInstance);
+                type = type.BaseType;
+            }
+            return (T)field.GetValue(owner);
+        }
+
+        private static void Pump(Func<bool> done, double seconds)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// The main window as the program opens it, past the startup steps (the startup unlock
+        /// dialog skipped).
+        /// </summary>
+        private static MainForm Open()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var form = new MainForm();
+            var ribbon = Field<RibbonMediaTranscodeUIGrearComponent>(form, "ribbonMediaTranscode");
+            ribbon.SkipStartupUnlockDialog = true;
+            form.Show();
+            Pump(() => Field<bool>(ribbon, "mStartupLevel2Done"), 5);
+            Assert.True(Field<bool>(ribbon, "mStartupLevel2Done"));
+            return form;
+        }
+
+        /// <summary>A click on a ribbon item, menu item or QAT button as the user makes it.</summary>
+        private static void Click(object item)
+        {
+            if (item is Control control)
+                typeof(Control).GetMethod("OnClick", AnyInstance).Invoke(control, new object[] { EventArgs.Empty });
+            else if (item.GetType().GetMethod("PerformClick", AnyInstance, null, Type.EmptyTypes, null) is MethodInfo perform)
+                perform.Invoke(item, null);
+            else
+                Raise(item, "Click");
+            Application.DoEvents();
+        }
+
+        private static void Raise(object item, string eventName)
+        {
+            Field<EventHandler>(item, eventName)?.Invoke(item, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        private static void Press(Form form, Keys keys)
+        {
+            typeof(Control).GetMethod("OnKeyDown", AnyInstance).Invoke(form, new object[] { new KeyEventArgs(keys) });
+            Application.DoEvents();
+        }
+
+        private static void Drop(MainForm form, params string[] files)
+        {
+            var view = Field<FrameViewControl>(form, "mainFrameView");
+            var data = new DataObject(DataFormats.FileDrop, files);
+            typeof(FrameViewControl).GetMethod("OnDragDrop", AnyInstance).Invoke(view, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Works the open dialog of type TForm one step per timer tick.</summary>
+        private Timer Drive<TForm>(params Action<TForm>[] steps) where TForm : Form
+        {
+            Driven.Add(typeof(TForm));
+            int next = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                if (next < steps.Length)
+                    steps[next++](form);
+                if (next == steps.Length)
+                    timer.Stop();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static IEnumerable<T> All<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is T found)
+                    yield return found;
+                foreach (T inner in All<T>(child))
+                    yield return inner;
+            }
+        }
+
+        private string MakeClip(string name, int seconds)
+        {
+            string file = Path.Combine(Dir, name);
+            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y -f lavfi -i testsrc=size=160x120:rate=25:duration=" + seconds + " -c:v mpeg4 \"" + file + "\"");
+            info.UseShellExecute = false;
+            info.RedirectStandardError = true;
+            using (Process p = Process.Start(info))
+            {
+                string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                Assert.True(p.ExitCode == 0, err);
+            }
+            return file;
+        }
+
+        private static MediaBinComponent SourceBin(MainForm form)
+        {
+            return Field<MediaBinComponent>(form, "mediaBinSource");
+        }
+
+        private static MediaTranscodeServiceComponent Service(MainForm form)
+        {
+            return Field<MediaTranscodeServiceComponent>(form, "mediaTranscodeService");
+        }
+
+        /// <summary>The export through the ribbon's Start Export button and the export dialog.</summary>
+        private void ExportInto(MainForm form, string folder)
+        {
+            using (Drive<FormTabProperties>(
+                dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
+                dialog => All<Button>(dialog).First(b => b.Text == "OK").PerformClick()))
+            {
+                Click(Field<object>(form, "ribbonStartExportButton"));
+            }
+            MediaTranscodeServiceComponent service = Service(form);
+            Pump(() => service.CurrentStatus != MediaTranscodeServiceComponent.ProcessStatus.Started, 120);
+        }
+
+        [Fact]
+        public void DroppedMediaEnterTheSourceBinWithStatusBar()
+        {
+            string clip = MakeClip("clip.avi", 2);
+            using (MainForm form = Open())
+            {
+                Assert.False(Field<KryptonRibbonGroupButton>(form, "ribbonSceneDetectionCheckButton").Checked);
+                Drop(form, clip);
+                Pump(() => SourceBin(form).BinClips.Count > 0, 10);
+
+                Assert.Equal(1, SourceBin(form).BinClips.Count);
+                Pump(() => Field<ToolStripStatusLabel>(form, "statusBarVideoFormatLabel").Text.Contains("160"), 5);
+                Assert.Contains("160", Field<ToolStripStatusLabel>(form, "statusBarVideoFormatLabel").Text);
+                Assert.Contains("25", Field<ToolStripStatusLabel>(form, "statusBarVideoRateLabel").Text);
+                Assert.Empty(Dismissed);
+            }
+        }
+
+        [Fact]
+        public void DroppedInvalidFileStaysOffline()
+        {
+            string text = Path.Combine(Dir, "notes.mp4");
+            File.WriteAllText(text, "no video");
+            using (MainForm form = Open())
+            {
+                Drop(form, text);
+                Pump(() => false, 1);
+                Assert.Equal(1, SourceBin(form).BinClips.Count);
+                Assert.False(SourceBin(form).BinClips[0].HasVideoStream);
+                Assert.False(Field<MediaPropertyComponent>(form, "mediaProperty").Online);
+                Assert.DoesNotContain("160", Field<ToolStripStatusLabel>(form, "statusBarVideoFormatLabel").Text);
+                Assert.Empty(Dismissed);
+            }
+        }
+
+        [Fact]
+        public void DroppedVideoWithSceneDetectionBecomesOneClipPerScene()
+        {
+            string file = Path.Combine(Dir, "two-scenes.mp4");
+            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y -f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4 \"" + file + "\"") { UseShellExecute = false };
+            using (Process p = Process.Start(info))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+            using (MainForm form = Open())
+            {
+                Driven.Add(typeof(FormSceneDetection)); // it closes itself when the scenes are added
+                using (var guard = new Timer { Interval = 60000 })
+                {
+                    guard.Tick += (s, e) => Application.OpenForms.OfType<FormSceneDetection>().ToList().ForEach(f => f.Close());
+                    guard.Start();
+                    Click(Field<object>(form, "ribbonSceneDetectionCheckButton"));
+                    Drop(form, file);
+                }
+                Assert.Equal(2, SourceBin(form).BinClips.Count);
+            }
+        }
+
+        [Fact]
+        public void ClearBinThenUndoAndRedoByQuickAccessButtons()
+        {
+            string clip = MakeClip("clip.avi", 2);
+            using (MainForm form = Open())
+            {
+                Drop(form, clip);
+                Pump(() => SourceBin(form).BinClips.Count > 0, 10);
+                Assert.Equal(1, SourceBin(form).BinClips.Count);
+
+                Click(Field<object>(form, "ribbonClearSourceMediaBinButton"));
+                Assert.Equal(0, SourceBin(form).BinClips.Count);
+
+                var qat = Field<KryptonRibbon>(form, "ribbon").QATButtons.OfType<KryptonRibbonQATButton>().ToArray();
+                Click(qat[0]);
+                Assert.Equal(1, SourceBin(form).BinClips.Count);
+                Click(qat[1]);
+                Assert.Equal(0, SourceBin(form).BinClips.Count);
+            }
+        }
+
+        [Fact]
+        public void ExportOptionsReachTheServiceAndAreKeptAcrossRestarts()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
+            bool combine, date, workarea;
+            MediaTranscodeServiceComponent.TimeRangeTypeEnum range;
+            using (MainForm form = Open())
+            {
+                MediaTranscodeServiceComponent service = Service(form);
+                combine = !service.CreateSingleFiles;
+                date = service.UseSourceFileDateStamp;
+                range = service.TimeRangeType;
+                workarea = range == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work;
+
+                Click(Field<object>(form, "ribbonExportContainerMOVButton"));
+                Assert.Equal(MediaTranscodeServiceComponent.ContainerFormatType.MOV, service.VideoContainerFormat);
+                Click(Field<object>(form, "ribbonExportContainerMP4Button"));
+                Assert.Equal(MediaTranscodeServiceComponent.ContainerFormatType.MP4, service.VideoContainerFormat);
+
+                Field<KryptonRibbonGroupComboBox>(form, "ribbonExportQualityCombobox").SelectedIndex = 2;
+                Application.DoEvents();
+                Assert.Equal(MediaTranscodeProfile.HD, service.Profile);
+
+                Click(Field<object>(form, "ribbonExportCombineVideos"));
+                Click(Field<object>(form, "ribbonExportUseSourceFileDateStamp"));
+                Click(Field<object>(form, "ribbonExportOnlyWorkareaCheckbox"));
+                Assert.Equal(combine, service.CreateSingleFiles);
+                Assert.Equal(!date, service.UseSourceFileDateStamp);
+                Assert.Equal(!workarea, service.TimeRangeType == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work);
+
+                var path = Field<KryptonRibbonGroupComboBox>(form, "ribbonExportDirPathCombobox");
+                path.Text = folder;
+                Raise(path, "TextUpdate");
+                var intoDir = Field<KryptonRibbonGroupCheckBox>(form, "ribbonExportIntoDirCheckbox");
+                if (!intoDir.Checked)
+                    Click(intoDir);
+                Assert.Equal(MediaTranscodeServiceComponent.TargetPathModeType.SharedPath, service.TargetPathMode);
+                Assert.Equal(folder, service.TargetDirectoryPath);
+                Pump(() => false, 0.5); // the idle step saves the options
+                form.Close();
+            }
+            using (MainForm form = Open())
+            {
+                MediaTranscodeServiceComponent service = Service(form);
+                try
+                {
+                    Assert.Equal(MediaTranscodeServiceComponent.ContainerFormatType.MP4, service.VideoContainerFormat);
+                    Assert.Equal(MediaTranscodeProfile.HD, service.Profile);
+                    Assert.Equal(MediaTranscodeServiceComponent.TargetPathModeType.SharedPath, service.TargetPathMode);
+                    Assert.Equal(folder, service.TargetDirectoryPath);
+                    Assert.Equal(combine, service.CreateSingleFiles);
+                    Assert.Equal(!date, service.UseSourceFileDateStamp);
+                    Assert.Equal(!workarea, service.TimeRangeType == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work);
+                    // the ribbon shows the options it brought back
+                    Assert.Equal(2, Field<KryptonRibbonGroupComboBox>(form, "ribbonExportQualityCombobox").SelectedIndex);
+                    Assert.Equal(!workarea, Field<KryptonRibbonGroupCheckBox>(form, "ribbonExportOnlyWorkareaCheckbox").Checked);
+                }
+                finally
+                {
+                    // back as it was
+                    service.CreateSingleFiles = !combine;
+                    service.UseSourceFileDateStamp = date;
+                    service.TimeRangeType = range;
+                    service.SavePersistentOptions();
+                }
+            }
+        }
+
+        [Fact]
+        public void StartExportWritesTheTryoutFileAfterTheWarning()
+        {
+            string clip = MakeClip("clip.avi", 4);
+            string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
+            using (MainForm form = Open())
+            {
+                Drop(form, clip);
+                Pump(() => SourceBin(form).BinClips.Count > 0, 10);
+                ExportInto(form, folder);
+
+                Assert.Contains(Dismissed, d => d.Contains(KryptonLocalize.Title_Information_58C9BE9A8F304891AFA16494DC05C8D8));
+                Assert.True(Service(form).TryoutMode);
+                Assert.Equal(MediaTranscodeServiceComponent.ProcessStatus.Finished, Service(form).CurrentStatus);
+                string target = Assert.Single(Directory.GetFiles(folder));
+                Assert.InRange(melveLia.MediaEngine.Engine.Probe(target).Duration, 0.5, 2.1);
+            }
+        }
+
+        [Fact]
+        public void StartExportWithEmptyBinWritesNothing()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
+            using (MainForm form = Open())
+            {
+                var start = Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton");
+                Assert.False(start.Enabled);
+                Click(start);
+                using (Drive<FormTabProperties>(
+                    dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
+                    dialog => All<Button>(dialog).First(b => b.Text == "OK").PerformClick()))
+                {
+                    Click(Field<object>(form, "projectMediaExportContextMenuItem"));
+                    Pump(() => false, 1);
+                }
+                Assert.NotEqual(MediaTranscodeServiceComponent.ProcessStatus.Started, Service(form).CurrentStatus);
+                Assert.Empty(Directory.GetFiles(folder));
+            }
+        }
+
+        [Fact]
+        public void ExportIntoFolderThatCannotBeWrittenIsRefusedWithMessage()
+        {
+            string clip = MakeClip("clip.avi", 2);
+            string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
+            using (MainForm form = Open())
+            {
+                Drop(form, clip);
+                Pump(() => SourceBin(form).BinClips.Count > 0, 10);
+                // the folder chosen in the dialog is gone (a file of its name) when OK is clicked
+                using (Drive<FormTabProperties>(
+                    dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
+                    dialog => { Directory.Delete(folder); File.WriteAllText(folder, ""); },
+                    dialog => All<Button>(dialog).First(b => b.Text == "OK").PerformClick()))
+                {
+                    Click(Field<object>(form, "ribbonStartExportButton"));
+                }
+                MediaTranscodeServiceComponent service = Service(form);
+                Pump(() => service.CurrentStatus != MediaTranscodeServiceComponent.ProcessStatus.Started, 30);
+
+                Assert.NotEqual(MediaTranscodeServiceComponent.ProcessStatus.Finished, service.CurrentStatus);
+                Assert.Contains("MessageBoxForm: IOException", Dismissed); // the dialog's write check
+                Assert.Equal(new[] { clip, folder }.OrderBy(f => f), Directory.GetFiles(Dir).OrderBy(f => f));
+            }
+        }
+
+        [Fact]
+        public void SplitscreenButtonsSetTheModeAndTrimmingToggles()
+        {
+            using (MainForm form = Open())
+            {
+                MediaTranscodeServiceComponent service = Service(form);
+                var buttons = new[]
+                {
+                    Tuple.Create("ribbonSplitscreenSourceButton", MediaParam.MediaSplitscreenValue_OnlySource),
+                    Tuple.Create("ribbonSplitscreenTargetButton", MediaParam.MediaSplitscreenValue_OnlyTarget),
+                    Tuple.Create("ribbonSplitscreenHorizontalButton", MediaParam.MediaSplitscreenValue_LeftToRight),
+                    Tuple.Create("ribbonSplitscreenVerticalButton", MediaParam.MediaSplitscreenValue_TopToBottom),
+                };
+                foreach (var button in buttons)
+                {
+                    Click(Field<object>(form, button.Item1));
+                    Assert.Equal(button.Item2, service.SplitscreenMode);
+                }
+
+                var property = Field<MediaPropertyComponent>(form, "mediaProperty");
+                bool trimming = property.Trimming;
+                Click(Field<KryptonCheckButton>(form, "trimmingCheckButton"));
+                Assert.Equal(!trimming, property.Trimming);
+                Click(Field<KryptonCheckButton>(form, "trimmingCheckButton"));
+                Assert.Equal(trimming, property.Trimming);
+            }
+        }
+
+        [Fact]
+        public void UICheckBoxesShowAndHideThePanels()
+        {
+            using (MainForm form = Open())
+            {
+                string[] names = { "MediaBin", "PresetsBin", "LoggingBin", "VideoScopeBin", "InputDeviceBin" };
+                string[] panels = { "imageMediaBinPanel", "presetsPanel", "loggingPanel", "videoScopePanel", "inputDevicePanel" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    var box = Field<KryptonRibbonGroupCheckBox>(form, "ribbonUI" + names[i] + "Checkbox");
+                    var panel = Field<Control>(form, panels[i]);
+                    bool was = box.Checked;
+                    Assert.Equal(was, panel.Visible);
+                    Click(box);
+                    Assert.Equal(!was, box.Checked);
+                    Assert.Equal(!was, panel.Visible);
+                    Click(box);
+                    Assert.Equal(was, panel.Visible);
+                }
+            }
+        }
+
+        [Fact]
+        public void KeysReachPlaybackAndTimeline()
+        {
+            string clip = MakeClip("clip.avi", 2);
+            using (MainForm form = Open())
+            {
+                Drop(form, clip);
+                Pump(() => SourceBin(form).BinClips.Count > 0, 10);
+                var property = Field<MediaPropertyComponent>(form, "mediaProperty");
+                var playback = Field<MediaPlaybackComponent>(form, "mediaPlayback");
+                Pump(() => property.Online, 5);
+                form.ActiveControl = null;
+
+                Press(form, Keys.Space);
+                Assert.True(playback.Playing);
+                Press(form, Keys.Space);
+                Assert.False(playback.Playing);
+
+                property.MediaTimeCode = TimeCode.FromSeconds(1);
+                Press(form, Keys.Control | Keys.S);
+                Assert.Equal(TimeCode.FromSeconds(1), property.ClippedStdLevel.CutInTimeCode);
+            }
+        }
+
+        [Fact]
+        public void CloseStopsPlaybackAndSavesTheSettings()
+        {
+            string clip = MakeClip("clip.avi", 2);
+            using (MainForm form = Open())
+            {
+                Drop(form, clip);
+                Pump(() => Field<MediaPropertyComponent>(form, "mediaProperty").Online, 10);
+                var playback = Field<MediaPlaybackComponent>(form, "mediaPlayback");
+                playback.Play();
+                Application.UserAppDataRegistry.DeleteSubKeyTree(SettingsKey, false);
+
+                form.Close();
+                Assert.False(playback.Playing);
+                using (RegistryKey key = Application.UserAppDataRegistry.OpenSubKey(SettingsKey))
+                {
+                    Assert.NotNull(key);
+                    Assert.Equal(Service(form).VideoContainerFormat.ToString(), key.GetValue("VideoContainerFormat"));
+                }
+            }
+        }
+    }
+}
