@@ -48,16 +48,7 @@ namespace melveLia.Tests
         private string MakeClip(string name, string size, int seconds)
         {
             string file = Path.Combine(Dir, name);
-            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y -f lavfi -i testsrc=size=" + size + ":rate=25:duration=" + seconds + " -c:v mpeg4 \"" + file + "\"");
-            info.UseShellExecute = false;
-            info.RedirectStandardError = true;
-            using (Process p = Process.Start(info))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, err);
-            }
-            return file;
+            return TestMedia.Picture(file, size, seconds);
         }
 
         /// <summary>

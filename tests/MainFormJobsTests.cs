@@ -172,16 +172,7 @@ namespace melveLia.Tests
         private string MakeClip(string name, int seconds)
         {
             string file = Path.Combine(Dir, name);
-            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y -f lavfi -i testsrc=size=160x120:rate=25:duration=" + seconds + " -c:v mpeg4 \"" + file + "\"");
-            info.UseShellExecute = false;
-            info.RedirectStandardError = true;
-            using (Process p = Process.Start(info))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, err);
-            }
-            return file;
+            return TestMedia.Picture(file, "160x120", seconds);
         }
 
         private static MediaBinComponent SourceBin(MainForm form)
@@ -246,12 +237,7 @@ namespace melveLia.Tests
         public void DroppedVideoWithSceneDetectionBecomesOneClipPerScene()
         {
             string file = Path.Combine(Dir, "two-scenes.mp4");
-            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y -f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4 \"" + file + "\"") { UseShellExecute = false };
-            using (Process p = Process.Start(info))
-            {
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-            }
+            TestMedia.Make(file, "-f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4");
             using (MainForm form = Open())
             {
                 Driven.Add(typeof(FormSceneDetection)); // it closes itself when the scenes are added

@@ -36,16 +36,7 @@ namespace melveLia.Tests
         private string MakeMedia(string name, string arguments)
         {
             string file = Path.Combine(Dir, name);
-            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y " + arguments + " \"" + file + "\"");
-            info.UseShellExecute = false;
-            info.RedirectStandardError = true;
-            using (Process p = Process.Start(info))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, err);
-            }
-            return file;
+            return TestMedia.Make(file, arguments);
         }
 
         private string MakeClip()

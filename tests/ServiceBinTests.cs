@@ -48,16 +48,7 @@ namespace melveLia.Tests
         private string MakeClip(string name)
         {
             string file = F(name);
-            var info = new ProcessStartInfo("ffmpeg", "-hide_banner -nostdin -loglevel error -y -f lavfi -i testsrc=size=160x120:rate=25:duration=1 -c:v mpeg4 \"" + file + "\"");
-            info.UseShellExecute = false;
-            info.RedirectStandardError = true;
-            using (Process p = Process.Start(info))
-            {
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, err);
-            }
-            return file;
+            return TestMedia.Picture(file, "160x120", 1);
         }
 
         // links a media service and a time model to the bin, as the main window does
