@@ -1,5 +1,5 @@
 // FormAbout: the about box (name, version and configuration of the program that started) and the
-// support e-mail, which opens a new message in the system's mail program.
+// support e-mail (SendSupportEmail), which opens a new message in the system's mail program.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -18,10 +18,8 @@ namespace melveLia.MedullaClr.MediaClr.Service
         {
             Label title = new Label() { AutoSize = true, Font = new Font(Font.FontFamily, 14f, FontStyle.Bold), Location = new Point(16, 16), Text = AssemblyTitle };
             Label version = new Label() { AutoSize = true, Location = new Point(16, 52), Text = VersionText };
-            Button email = new Button() { AutoSize = true, Location = new Point(16, 88), Text = SupportEmailAddress };
             Button ok = new Button() { DialogResult = DialogResult.OK, Location = new Point(296, 88), Text = "OK" };
-            email.Click += delegate (object sender, EventArgs e) { SendSupportEmail(null); };
-            Controls.AddRange(new Control[] { title, version, email, ok });
+            Controls.AddRange(new Control[] { title, version, ok });
             AcceptButton = ok;
             CancelButton = ok;
             ClientSize = new Size(388, 128);
