@@ -161,7 +161,15 @@ namespace melveLia.MedullaClr
 		{
 			if (!string.IsNullOrEmpty(path))
 			{
-				Process.Start(path);
+				// Without a program for the address (e.g. no browser) only the log tells.
+				try
+				{
+					Process.Start(path);
+				}
+				catch (Exception ex)
+				{
+					Medulla.VerboseException(ex);
+				}
 			}
 		}
 	}

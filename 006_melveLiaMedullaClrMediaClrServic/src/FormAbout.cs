@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using melveLia.MedullaClr;
 using melveLia.pApplication;
 
 namespace melveLia.MedullaClr.MediaClr.Service
@@ -84,7 +85,15 @@ namespace melveLia.MedullaClr.MediaClr.Service
         /// </summary>
         public static void SendSupportEmail(ApplicationServiceComponent app)
         {
-            Process.Start("mailto:" + SupportEmailAddress + "?subject=" + Uri.EscapeDataString(AssemblyTitle + " " + VersionText));
+            // Without a mail program only the log tells.
+            try
+            {
+                Process.Start("mailto:" + SupportEmailAddress + "?subject=" + Uri.EscapeDataString(AssemblyTitle + " " + VersionText));
+            }
+            catch (Exception ex)
+            {
+                Medulla.VerboseException(ex);
+            }
         }
     }
 }
