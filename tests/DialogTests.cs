@@ -17,6 +17,7 @@ using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.pApplication;
 using Xunit;
+using static melveLia.Tests.FormDriver;
 using KryptonLocalize = melveLia.MedullaClr.MediaClr.Krypton.Localize;
 using Timer = System.Windows.Forms.Timer;
 
@@ -38,53 +39,6 @@ namespace melveLia.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
             Directory.Delete(Dir, true);
-        }
-
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control child in root.Controls)
-            {
-                if (child is T found)
-                    yield return found;
-                foreach (T inner in All<T>(child))
-                    yield return inner;
-            }
-        }
-
-        /// <summary>
-        /// Works the open dialog of type TForm one step per timer tick.
-        /// </summary>
-        private static Timer Drive<TForm>(params Action<TForm>[] steps) where TForm : Form
-        {
-            int next = 0;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                if (next < steps.Length)
-                    steps[next++](form);
-                if (next == steps.Length)
-                    timer.Stop();
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static void Click(Form dialog, string text)
-        {
-            All<Button>(dialog).First(b => b.Text == text).PerformClick();
-        }
-
-        private static void Pump(Func<bool> done, int seconds)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         private string MakeMedia(string name, string arguments)

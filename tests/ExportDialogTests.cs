@@ -22,6 +22,7 @@ using melveLia.MedullaClr.MediaClr.FormControls;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
 using Xunit;
+using static melveLia.Tests.FormDriver;
 using KryptonLocalize = melveLia.MedullaClr.MediaClr.Krypton.Localize;
 using Timer = System.Windows.Forms.Timer;
 
@@ -67,48 +68,9 @@ namespace melveLia.Tests
             return service;
         }
 
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control child in root.Controls)
-            {
-                if (child is T found)
-                    yield return found;
-                foreach (T inner in All<T>(child))
-                    yield return inner;
-            }
-        }
-
         private static T Find<T>(Control root, string name = null) where T : Control
         {
             return All<T>(root).First(c => name == null || c.Name == name);
-        }
-
-        /// <summary>
-        /// Works the open dialog of type TForm one step per timer tick (the messages of each step,
-        /// e.g. Application.Idle, are handled before the next); the step returns false when it is
-        /// the last one.
-        /// </summary>
-        private static Timer Drive<TForm>(params Action<TForm>[] steps) where TForm : Form
-        {
-            int next = 0;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                if (next < steps.Length)
-                    steps[next++](form);
-                if (next == steps.Length)
-                    timer.Stop();
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static void Click(Form dialog, string text)
-        {
-            All<Button>(dialog).First(b => b.Text == text).PerformClick();
         }
 
         /// <summary>

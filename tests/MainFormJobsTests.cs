@@ -20,6 +20,7 @@ using melveLia.MedullaClr.MediaClr.Service;
 using melveLia.VideoConverter;
 using Microsoft.Win32;
 using Xunit;
+using static melveLia.Tests.FormDriver;
 using KryptonLocalize = melveLia.MedullaClr.MediaClr.Krypton.Localize;
 using Timer = System.Windows.Forms.Timer;
 
@@ -78,16 +79,6 @@ namespace melveLia.Tests
                 type = type.BaseType;
             }
             return (T)field.GetValue(owner);
-        }
-
-        private static void Pump(Func<bool> done, double seconds)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>
