@@ -133,31 +133,7 @@ namespace melveLia.Tests
         private Timer Drive<TForm>(params Action<TForm>[] steps) where TForm : Form
         {
             Driven.Add(typeof(TForm));
-            int next = 0;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                if (next < steps.Length)
-                    steps[next++](form);
-                if (next == steps.Length)
-                    timer.Stop();
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control child in root.Controls)
-            {
-                if (child is T found)
-                    yield return found;
-                foreach (T inner in All<T>(child))
-                    yield return inner;
-            }
+            return FormDriver.Drive(steps);
         }
 
         private string MakeClip(string name, int seconds)
