@@ -449,6 +449,28 @@ namespace melveLia.Tests
         }
 
         [Fact]
+        public void DownInTheFocusedClipListSelectsTheNextClipOnce()
+        {
+            string[] clips = { MakeClip("a.avi", 1), MakeClip("b.avi", 1), MakeClip("c.avi", 1) };
+            using (MainForm form = Open())
+            {
+                Drop(form, clips);
+                Pump(() => SourceBin(form).BinClips.Count == 3, 10);
+                Pump(() => SourceBin(form).CaretClip == SourceBin(form).BinClips[0], 5);
+                var list = All<ListView>(Field<MediaBinListViewControl>(form, "mediaBinSourceListView")).First();
+                list.Focus();
+                Application.DoEvents();
+
+                // the way a key arrives: the list's pre-processing, then the form's key preview
+                var message = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+                list.PreProcessMessage(ref message);
+                Press(form, Keys.Down);
+                Pump(() => false, 1);
+                Assert.Equal("b.avi", Path.GetFileName(SourceBin(form).CaretClip.FileName));
+            }
+        }
+
+        [Fact]
         public void CloseStopsPlaybackAndSavesTheSettings()
         {
             string clip = MakeClip("clip.avi", 2);

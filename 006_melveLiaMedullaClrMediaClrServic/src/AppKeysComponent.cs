@@ -115,7 +115,7 @@ namespace melveLia.MedullaClr.MediaClr.Service
             {
                 handled = Dispatch(new AppKeyCodeEventArgs(e.KeyCode), true);
             }
-            else if (e.Modifiers == Keys.None && !IsTextInputFocused())
+            else if (e.Modifiers == Keys.None && !IsTextInputFocused() && !IsListNavigation(e.KeyCode))
             {
                 handled = Dispatch(new AppKeyCodeEventArgs(e.KeyCode), false);
             }
@@ -141,12 +141,25 @@ namespace melveLia.MedullaClr.MediaClr.Service
         // whether the focus is in a field the user types into
         private bool IsTextInputFocused()
         {
+            Control control = FocusedControl();
+            return control is TextBoxBase || control is ComboBox || control is UpDownBase;
+        }
+
+        // A focused list moves its own selection, and with it the bin's caret clip, by these keys;
+        // handing them on as well would move a second step.
+        private bool IsListNavigation(Keys key)
+        {
+            return FocusedControl() is ListView && (key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown);
+        }
+
+        private Control FocusedControl()
+        {
             Control control = mMainForm.ActiveControl;
             while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
             {
                 control = ((ContainerControl)control).ActiveControl;
             }
-            return control is TextBoxBase || control is ComboBox || control is UpDownBase;
+            return control;
         }
     }
 }
