@@ -166,7 +166,7 @@ namespace melveLia.Tests
 
             Assert.Equal(MediaTranscodeServiceComponent.ProcessStatus.Finished, Export(service, null));
 
-            Assert.InRange(Duration(Path.Combine(Dir, "src", "a.mov")), 1.9, 2.1);
+            Assert.InRange(Duration(Path.Combine(Dir, "src", "a_export.mov")), 1.9, 2.1);
             Assert.True(new MediaTranscodeServiceComponent().TryoutMode);
         }
 
@@ -177,11 +177,13 @@ namespace melveLia.Tests
             var service = MakeService(new MediaClip(a, null));
             string reason = null;
 
-            Assert.False(service.CheckTragetFileCollision(null, ref reason));
-            Assert.Contains(a, reason);
+            // next to the source, the name gets a suffix
+            Assert.True(service.CheckTragetFileCollision(null, ref reason));
+            Assert.Equal(Path.Combine(Dir, "src", "a_export.mp4"), service.CreateTranscoders(service.SourceClipsToExport)[0].TargetFileName);
 
             service.CreateSingleFiles = false;
             Assert.False(service.CheckTragetFileCollision(a, ref reason));
+            Assert.Contains(a, reason);
             Assert.True(service.CheckTragetFileCollision(Path.Combine(Dir, "other.mp4"), ref reason));
         }
 
@@ -213,7 +215,7 @@ namespace melveLia.Tests
             service.Stop();
 
             Assert.Equal(MediaTranscodeServiceComponent.ProcessStatus.Stopped, WaitForEnd(service));
-            Assert.False(File.Exists(Path.Combine(Dir, "src", "long.mov")));
+            Assert.False(File.Exists(Path.Combine(Dir, "src", "long_export.mov")));
         }
 
         [Fact]
@@ -224,7 +226,7 @@ namespace melveLia.Tests
 
             Assert.Equal(MediaTranscodeServiceComponent.ProcessStatus.Failed, Export(service, null));
 
-            Assert.False(File.Exists(Path.Combine(Dir, "src", "missing.mov")));
+            Assert.False(File.Exists(Path.Combine(Dir, "src", "missing_export.mov")));
             Assert.Null(service.CurrentTranscodingTargetClip);
         }
 

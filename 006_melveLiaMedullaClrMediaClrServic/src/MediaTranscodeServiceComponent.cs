@@ -696,16 +696,19 @@ namespace melveLia.MedullaClr.MediaClr.Service
         }
 
         // The file of a clip exported on its own: the clip's output name with the suffix of the
-        // export, in the target directory or next to the clip.
+        // export, in the target directory, or next to the clip with NameSuffix added to the name
+        // (d\a.mp4 → d\a_export.mp4).
         private string SingleTargetFileName(MediaClip clip)
         {
-            string name = Path.GetFileNameWithoutExtension(clip.OutputFileName) + TargetSuffix;
+            string name = Path.GetFileNameWithoutExtension(clip.OutputFileName);
             if (TargetPathMode == TargetPathModeType.SharedPath)
             {
-                return Path.Combine(TargetDirectoryPath ?? "", name);
+                return Path.Combine(TargetDirectoryPath ?? "", name + TargetSuffix);
             }
-            return Path.Combine(Path.GetDirectoryName(clip.OutputFileName), name);
+            return Path.Combine(Path.GetDirectoryName(clip.OutputFileName), name + NameSuffix + TargetSuffix);
         }
+
+        private const string NameSuffix = "_export";
 
         private string TargetSuffix
         {
