@@ -72,8 +72,6 @@ namespace melveLia.VideoConverter
         private KryptonRibbonGroupClusterButton ribbonExportContainerMP4Button;
         private KryptonRibbonGroupClusterButton ribbonExportContainerMOVButton;
         private KryptonRibbonGroupLines ribbonPublicationRibbonGroupLines;
-        private KryptonRibbonGroupCheckBox ribbonExportCombineVideos;
-        private KryptonRibbonGroupCheckBox ribbonExportUseSourceFileDateStamp;
         private KryptonRibbonGroupCheckBox ribbonExportOnlyWorkareaCheckbox;
         private KryptonRibbonGroup ribbonExportDirGroup;
         private KryptonRibbonGroupLines ribbonExportDirLines;
@@ -179,8 +177,6 @@ namespace melveLia.VideoConverter
             ribbonExportContainerMP4Button = new KryptonRibbonGroupClusterButton();
             ribbonExportContainerMOVButton = new KryptonRibbonGroupClusterButton();
             ribbonPublicationRibbonGroupLines = new KryptonRibbonGroupLines();
-            ribbonExportCombineVideos = new KryptonRibbonGroupCheckBox();
-            ribbonExportUseSourceFileDateStamp = new KryptonRibbonGroupCheckBox();
             ribbonExportOnlyWorkareaCheckbox = new KryptonRibbonGroupCheckBox();
             ribbonExportDirGroup = new KryptonRibbonGroup();
             ribbonExportDirLines = new KryptonRibbonGroupLines();
@@ -320,7 +316,6 @@ namespace melveLia.VideoConverter
             ribbonMediaTranscode.PublicAppName = "Video Converter";
             ribbonMediaTranscode.Ribbon = ribbon;
             ribbonMediaTranscode.RibbonClearSourceMediaBinButton = ribbonClearSourceMediaBinButton;
-            ribbonMediaTranscode.RibbonExportCombineVideos = ribbonExportCombineVideos;
             ribbonMediaTranscode.RibbonExportContainerMOVButton = ribbonExportContainerMOVButton;
             ribbonMediaTranscode.RibbonExportContainerMP4Button = ribbonExportContainerMP4Button;
             ribbonMediaTranscode.RibbonExportContext = ribbonExportContext;
@@ -329,7 +324,6 @@ namespace melveLia.VideoConverter
             ribbonMediaTranscode.RibbonExportOnlyWorkareaCheckbox = ribbonExportOnlyWorkareaCheckbox;
             ribbonMediaTranscode.RibbonExportQualityCombobox = ribbonExportQualityCombobox;
             ribbonMediaTranscode.RibbonExportTab = ribbonExportTab;
-            ribbonMediaTranscode.RibbonExportUseSourceFileDateStamp = ribbonExportUseSourceFileDateStamp;
             ribbonMediaTranscode.RibbonImportMediaButton = ribbonImportMediaButton;
             ribbonMediaTranscode.RibbonPublicationRibbonGroupLines = ribbonPublicationRibbonGroupLines;
             ribbonMediaTranscode.RibbonSceneDetectionCheckButton = ribbonSceneDetectionCheckButton;
@@ -576,18 +570,10 @@ namespace melveLia.VideoConverter
             // 
             // ribbonPublicationRibbonGroupLines
             // 
+            // The export layout of 2021 (UseMediaExport2021): combining the clips and keeping the
+            // file date are set in the export dialog; the ribbon has no boxes for them.
             ribbonPublicationRibbonGroupLines.Items.AddRange(new KryptonRibbonGroupItem[] {
-            ribbonExportCombineVideos,
-            ribbonExportUseSourceFileDateStamp,
             ribbonExportOnlyWorkareaCheckbox});
-            // 
-            // ribbonExportCombineVideos
-            // 
-            ribbonExportCombineVideos.TextLine1 = Localize.Button_CombineVideos_8ECD5FB2BE6544D09E5EDA3D1A83E230;
-            // 
-            // ribbonExportUseSourceFileDateStamp
-            // 
-            ribbonExportUseSourceFileDateStamp.TextLine1 = Localize.Checkbox_KeepFileDate_7A7238C5FE214D398C6C8E9B01933DF7;
             // 
             // ribbonExportOnlyWorkareaCheckbox
             // 

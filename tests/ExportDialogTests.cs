@@ -101,12 +101,15 @@ namespace melveLia.Tests
         public void ExportDialogExportsTheClipIntoTheChosenFolderWithProgress()
         {
             string clip = MakeClip("clip.avi", "160x120", 1);
+            var date = new DateTime(2020, 5, 17, 10, 30, 0);
+            File.SetLastWriteTime(clip, date);
             string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
             MediaTranscodeServiceComponent service = ServiceFor(clip);
 
             using (Drive<FormTabProperties>(
                 dialog => SelectPreset(dialog, Mp4Preset),
                 dialog => Find<ExportFileFormatSmartControl>(dialog).AutoApplyTargetPath(folder),
+                dialog => Find<CheckBox>(dialog, "keepDateStampCheckBox").Checked = true,
                 dialog => Click(dialog, "OK")))
             {
                 Assert.Equal(DialogResult.OK, PropPageExportFileFormat2021.ShowModalDialog(null, service));
@@ -119,6 +122,17 @@ namespace melveLia.Tests
             string target = Assert.Single(Directory.GetFiles(folder));
             Assert.Equal(".mp4", Path.GetExtension(target));
             Assert.InRange(Engine.Probe(target).Duration, 0.9, 1.1);
+            Assert.Equal(date, File.GetLastWriteTime(target));
+
+            // the next dialog starts with the options of this one
+            bool keepDate = false;
+            using (Drive<FormTabProperties>(
+                dialog => keepDate = Find<CheckBox>(dialog, "keepDateStampCheckBox").Checked,
+                dialog => Click(dialog, "Cancel")))
+            {
+                PropPageExportFileFormat2021.ShowModalDialog(null, service);
+            }
+            Assert.True(keepDate);
         }
 
         [Fact]

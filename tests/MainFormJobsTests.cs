@@ -244,13 +244,11 @@ namespace melveLia.Tests
         public void ExportOptionsReachTheServiceAndAreKeptAcrossRestarts()
         {
             string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
-            bool combine, date, workarea;
+            bool workarea;
             MediaTranscodeServiceComponent.TimeRangeTypeEnum range;
             using (MainForm form = Open())
             {
                 MediaTranscodeServiceComponent service = Service(form);
-                combine = !service.CreateSingleFiles;
-                date = service.UseSourceFileDateStamp;
                 range = service.TimeRangeType;
                 workarea = range == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work;
 
@@ -263,11 +261,7 @@ namespace melveLia.Tests
                 Application.DoEvents();
                 Assert.Equal(MediaTranscodeProfile.HD, service.Profile);
 
-                Click(Field<object>(form, "ribbonExportCombineVideos"));
-                Click(Field<object>(form, "ribbonExportUseSourceFileDateStamp"));
                 Click(Field<object>(form, "ribbonExportOnlyWorkareaCheckbox"));
-                Assert.Equal(combine, service.CreateSingleFiles);
-                Assert.Equal(!date, service.UseSourceFileDateStamp);
                 Assert.Equal(!workarea, service.TimeRangeType == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work);
 
                 var path = Field<KryptonRibbonGroupComboBox>(form, "ribbonExportDirPathCombobox");
@@ -290,8 +284,6 @@ namespace melveLia.Tests
                     Assert.Equal(MediaTranscodeProfile.HD, service.Profile);
                     Assert.Equal(MediaTranscodeServiceComponent.TargetPathModeType.SharedPath, service.TargetPathMode);
                     Assert.Equal(folder, service.TargetDirectoryPath);
-                    Assert.Equal(combine, service.CreateSingleFiles);
-                    Assert.Equal(!date, service.UseSourceFileDateStamp);
                     Assert.Equal(!workarea, service.TimeRangeType == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work);
                     // the ribbon shows the options it brought back
                     Assert.Equal(2, Field<KryptonRibbonGroupComboBox>(form, "ribbonExportQualityCombobox").SelectedIndex);
@@ -300,8 +292,6 @@ namespace melveLia.Tests
                 finally
                 {
                     // back as it was
-                    service.CreateSingleFiles = !combine;
-                    service.UseSourceFileDateStamp = date;
                     service.TimeRangeType = range;
                     service.SavePersistentOptions();
                 }
