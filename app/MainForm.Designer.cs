@@ -352,7 +352,6 @@ namespace melveLia.VideoConverter
             ribbonMediaTranscode.UpdateCheck = updateCheck;
             ribbonMediaTranscode.InternalAppName = "VideoConverter";
             ribbonMediaTranscode.UseMediaExport2021 = true;
-            ribbonMediaTranscode.UseSceneDetection = true;
             ribbonMediaTranscode.UIConfigChanged += new EventHandler(ribbonMediaTranscode_UIConfigChanged);
             // 
             // mainFrameView

@@ -220,6 +220,31 @@ namespace melveLia.Tests
         }
 
         [Fact]
+        public void AddFolderWithSceneDetectionOffGivesOneClipPerFile()
+        {
+            string folder = Path.Combine(Dir, "folder");
+            Directory.CreateDirectory(folder);
+            TestMedia.Picture(Path.Combine(folder, "plain.avi"), "160x120", 1);
+            TestMedia.Make(Path.Combine(folder, "two-scenes.mp4"), "-f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4");
+            using (MainForm form = Open())
+            {
+                var ribbon = Field<RibbonMediaTranscodeUIGrearComponent>(form, "ribbonMediaTranscode");
+                Field<FolderBrowserDialog>(ribbon, "openMediaFolderBrowserDialog").SelectedPath = folder;
+                Type folderDialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+                Driven.Add(folderDialog);
+                Driven.Add(typeof(FormSceneDetection));
+                using (var chooser = new Timer { Interval = 200 })
+                {
+                    chooser.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType() == folderDialog).ToList().ForEach(f => FormDriver.Click(f, "OK"));
+                    chooser.Start();
+                    Click(Field<object>(ribbon, "openMediaFolderContextMenuItem"));
+                }
+                Pump(() => SourceBin(form).BinClips.Count >= 2, 10);
+                Assert.Equal(2, SourceBin(form).BinClips.Count);
+            }
+        }
+
+        [Fact]
         public void ClearBinThenUndoAndRedoByQuickAccessButtons()
         {
             string clip = MakeClip("clip.avi", 2);
