@@ -464,7 +464,7 @@ namespace melveLia.Tests
         }
 
         [Fact]
-        public void DownInTheFocusedClipListSelectsTheNextClipOnce()
+        public void DownAndUpSelectTheNextAndPreviousClipOnceFromFrameViewAndList()
         {
             string[] clips = { MakeClip("a.avi", 1), MakeClip("b.avi", 1), MakeClip("c.avi", 1) };
             using (MainForm form = Open())
@@ -473,15 +473,28 @@ namespace melveLia.Tests
                 Pump(() => SourceBin(form).BinClips.Count == 3, 10);
                 Pump(() => SourceBin(form).CaretClip == SourceBin(form).BinClips[0], 5);
                 var list = All<ListView>(Field<MediaBinListViewControl>(form, "mediaBinSourceListView")).First();
-                list.Focus();
-                Application.DoEvents();
+                Func<string> caret = () => Path.GetFileName(SourceBin(form).CaretClip.FileName);
+                // the way a key arrives: the focused control's pre-processing, then the form's key preview
+                Action<Control, Keys> key = (focused, k) =>
+                {
+                    focused.Focus();
+                    Application.DoEvents();
+                    var message = Message.Create(focused.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
+                    focused.PreProcessMessage(ref message);
+                    Press(form, k);
+                    Pump(() => false, 0.5);
+                };
 
-                // the way a key arrives: the list's pre-processing, then the form's key preview
-                var message = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
-                list.PreProcessMessage(ref message);
+                // as the window opens, and after a click on the frame view: the empty target list has the focus
                 Press(form, Keys.Down);
-                Pump(() => false, 1);
-                Assert.Equal("b.avi", Path.GetFileName(SourceBin(form).CaretClip.FileName));
+                Pump(() => false, 0.5);
+                Assert.Equal("b.avi", caret());
+                key(Field<FrameViewControl>(form, "mainFrameView"), Keys.Up);
+                Assert.Equal("a.avi", caret());
+                key(list, Keys.Down);
+                Assert.Equal("b.avi", caret());
+                key(list, Keys.Up);
+                Assert.Equal("a.avi", caret());
             }
         }
 

@@ -145,11 +145,11 @@ namespace melveLia.MedullaClr.MediaClr.Service
             return control is TextBoxBase || control is ComboBox || control is UpDownBase;
         }
 
-        // A focused list moves its own selection, and with it the bin's caret clip, by these keys;
-        // handing them on as well would move a second step.
+        // A list that has the keyboard focus and items moves its own selection, and with it the
+        // bin's caret clip, by these keys; handing them on as well would move a second step.
         private bool IsListNavigation(Keys key)
         {
-            return FocusedControl() is ListView && (key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown);
+            return FocusedControl() is ListView list && list.Focused && list.Items.Count > 0 && (key == Keys.Up || key == Keys.Down || key == Keys.PageUp || key == Keys.PageDown);
         }
 
         private Control FocusedControl()
