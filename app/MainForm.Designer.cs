@@ -66,17 +66,6 @@ namespace melveLia.VideoConverter
         private KryptonRibbonGroup ribbonExportGroup;
         private KryptonRibbonGroupTriple ribbonExportTriple;
         private KryptonRibbonGroupButton ribbonStartExportButton;
-        private KryptonRibbonGroupLines ribbonExportFormatLines;
-        private KryptonRibbonGroupComboBox ribbonExportQualityCombobox;
-        private KryptonRibbonGroupCluster ribbonExportContainerCluster;
-        private KryptonRibbonGroupClusterButton ribbonExportContainerMP4Button;
-        private KryptonRibbonGroupClusterButton ribbonExportContainerMOVButton;
-        private KryptonRibbonGroupLines ribbonPublicationRibbonGroupLines;
-        private KryptonRibbonGroupCheckBox ribbonExportOnlyWorkareaCheckbox;
-        private KryptonRibbonGroup ribbonExportDirGroup;
-        private KryptonRibbonGroupLines ribbonExportDirLines;
-        private KryptonRibbonGroupCheckBox ribbonExportIntoDirCheckbox;
-        private KryptonRibbonGroupComboBox ribbonExportDirPathCombobox;
         private KryptonContextMenuItem projectNewContextMenuItem;
         private KryptonContextMenuItem projectOpenContextMenuItem;
         private KryptonContextMenuItem projectAppendContextMenuItem;
@@ -171,17 +160,6 @@ namespace melveLia.VideoConverter
             ribbonExportGroup = new KryptonRibbonGroup();
             ribbonExportTriple = new KryptonRibbonGroupTriple();
             ribbonStartExportButton = new KryptonRibbonGroupButton();
-            ribbonExportFormatLines = new KryptonRibbonGroupLines();
-            ribbonExportQualityCombobox = new KryptonRibbonGroupComboBox();
-            ribbonExportContainerCluster = new KryptonRibbonGroupCluster();
-            ribbonExportContainerMP4Button = new KryptonRibbonGroupClusterButton();
-            ribbonExportContainerMOVButton = new KryptonRibbonGroupClusterButton();
-            ribbonPublicationRibbonGroupLines = new KryptonRibbonGroupLines();
-            ribbonExportOnlyWorkareaCheckbox = new KryptonRibbonGroupCheckBox();
-            ribbonExportDirGroup = new KryptonRibbonGroup();
-            ribbonExportDirLines = new KryptonRibbonGroupLines();
-            ribbonExportIntoDirCheckbox = new KryptonRibbonGroupCheckBox();
-            ribbonExportDirPathCombobox = new KryptonRibbonGroupComboBox();
             projectNewContextMenuItem = new KryptonContextMenuItem();
             projectOpenContextMenuItem = new KryptonContextMenuItem();
             projectAppendContextMenuItem = new KryptonContextMenuItem();
@@ -316,16 +294,9 @@ namespace melveLia.VideoConverter
             ribbonMediaTranscode.PublicAppName = "Video Converter";
             ribbonMediaTranscode.Ribbon = ribbon;
             ribbonMediaTranscode.RibbonClearSourceMediaBinButton = ribbonClearSourceMediaBinButton;
-            ribbonMediaTranscode.RibbonExportContainerMOVButton = ribbonExportContainerMOVButton;
-            ribbonMediaTranscode.RibbonExportContainerMP4Button = ribbonExportContainerMP4Button;
             ribbonMediaTranscode.RibbonExportContext = ribbonExportContext;
-            ribbonMediaTranscode.RibbonExportDirPathCombobox = ribbonExportDirPathCombobox;
-            ribbonMediaTranscode.RibbonExportIntoDirCheckbox = ribbonExportIntoDirCheckbox;
-            ribbonMediaTranscode.RibbonExportOnlyWorkareaCheckbox = ribbonExportOnlyWorkareaCheckbox;
-            ribbonMediaTranscode.RibbonExportQualityCombobox = ribbonExportQualityCombobox;
             ribbonMediaTranscode.RibbonExportTab = ribbonExportTab;
             ribbonMediaTranscode.RibbonImportMediaButton = ribbonImportMediaButton;
-            ribbonMediaTranscode.RibbonPublicationRibbonGroupLines = ribbonPublicationRibbonGroupLines;
             ribbonMediaTranscode.RibbonSceneDetectionCheckButton = ribbonSceneDetectionCheckButton;
             ribbonMediaTranscode.RibbonSplitscreenHorizontalButton = ribbonSplitscreenHorizontalButton;
             ribbonMediaTranscode.RibbonSplitscreenSourceButton = ribbonSplitscreenSourceButton;
@@ -416,8 +387,7 @@ namespace melveLia.VideoConverter
             // 
             ribbonExportTab.ContextName = "Export";
             ribbonExportTab.Groups.AddRange(new KryptonRibbonGroup[] {
-            ribbonExportGroup,
-            ribbonExportDirGroup});
+            ribbonExportGroup});
             ribbonExportTab.Text = Localize.Title_ExportMedia_727B66BDE3A840EDBB4D7055384B8828;
             // 
             // ribbonImportGroup
@@ -528,10 +498,10 @@ namespace melveLia.VideoConverter
             // 
             // ribbonExportGroup
             // 
+            // The export layout of 2021 (UseMediaExport2021): the preset, target, combining, file
+            // date and work area are chosen in the export dialog; the ribbon has no boxes for them.
             ribbonExportGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
-            ribbonExportTriple,
-            ribbonExportFormatLines,
-            ribbonPublicationRibbonGroupLines});
+            ribbonExportTriple});
             ribbonExportGroup.TextLine1 = Localize.Button_Export_6E4052E756AA415390AE1AF55B51C69B;
             // 
             // ribbonExportTriple
@@ -542,57 +512,6 @@ namespace melveLia.VideoConverter
             // ribbonStartExportButton
             // 
             ribbonStartExportButton.TextLine1 = Localize.Button_ExportMedia_9A5740BC546F44B1B37E87AFD8510367;
-            // 
-            // ribbonExportFormatLines
-            // 
-            ribbonExportFormatLines.Items.AddRange(new KryptonRibbonGroupItem[] {
-            ribbonExportQualityCombobox,
-            ribbonExportContainerCluster});
-            // 
-            // ribbonExportQualityCombobox
-            // 
-            ribbonExportQualityCombobox.DropDownStyle = ComboBoxStyle.DropDownList;
-            // 
-            // ribbonExportContainerCluster
-            // 
-            ribbonExportContainerCluster.Items.AddRange(new KryptonRibbonGroupItem[] {
-            ribbonExportContainerMP4Button,
-            ribbonExportContainerMOVButton});
-            // 
-            // ribbonExportContainerMP4Button
-            // 
-            ribbonExportContainerMP4Button.TextLine = "MP4";
-            // 
-            // ribbonExportContainerMOVButton
-            // 
-            ribbonExportContainerMOVButton.TextLine = "MOV";
-            // 
-            // ribbonPublicationRibbonGroupLines
-            // 
-            // The export layout of 2021 (UseMediaExport2021): combining the clips and keeping the
-            // file date are set in the export dialog; the ribbon has no boxes for them.
-            ribbonPublicationRibbonGroupLines.Items.AddRange(new KryptonRibbonGroupItem[] {
-            ribbonExportOnlyWorkareaCheckbox});
-            // 
-            // ribbonExportOnlyWorkareaCheckbox
-            // 
-            ribbonExportOnlyWorkareaCheckbox.TextLine1 = Localize.Checkbox_OnlyWorkArea_C425B2A5C79641679CD92E08980A0B89;
-            // 
-            // ribbonExportDirGroup
-            // 
-            ribbonExportDirGroup.Items.AddRange(new KryptonRibbonGroupContainer[] {
-            ribbonExportDirLines});
-            ribbonExportDirGroup.TextLine1 = Localize.Standard_Folder_83DB0E2A618C4E2BB9466A802A1530F2;
-            // 
-            // ribbonExportDirLines
-            // 
-            ribbonExportDirLines.Items.AddRange(new KryptonRibbonGroupItem[] {
-            ribbonExportIntoDirCheckbox,
-            ribbonExportDirPathCombobox});
-            // 
-            // ribbonExportIntoDirCheckbox
-            // 
-            ribbonExportIntoDirCheckbox.TextLine1 = Localize.Button_ExportFilesToDirectory_E3617BF866E14A3CB976FF62D59E821E;
             // 
             // projectNewContextMenuItem
             // 

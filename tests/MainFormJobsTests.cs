@@ -14,6 +14,7 @@ using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
 using melveLia.MedullaClr;
 using melveLia.MedullaClr.MediaClr;
+using melveLia.MedullaClr.MediaClr.ExportClr;
 using melveLia.MedullaClr.MediaClr.FormControls;
 using melveLia.MedullaClr.MediaClr.Krypton;
 using melveLia.MedullaClr.MediaClr.Service;
@@ -266,60 +267,69 @@ namespace melveLia.Tests
         }
 
         [Fact]
-        public void ExportOptionsReachTheServiceAndAreKeptAcrossRestarts()
+        public void ExportDialogOptionsShapeTheFilesAndAreKeptAcrossRestarts()
         {
+            var proRes = new Guid("8eafbf97-4ab9-43ff-b8f9-0848c6664367"); // MOV (ProRes 422, PCM)
+            string[] clips = { MakeClip("a.avi", 2), MakeClip("b.avi", 2) };
+            var date = new DateTime(2020, 5, 17, 10, 30, 0);
+            File.SetLastWriteTime(clips[0], date);
             string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
-            bool workarea;
-            MediaTranscodeServiceComponent.TimeRangeTypeEnum range;
+            Func<Form, ComboBox> presets = dialog => (ComboBox)All<ExportFileFormatComboboxControl>(dialog).First().InnerControl;
+            Func<Form, string, CheckBox> box = (dialog, name) => All<CheckBox>(dialog).First(c => c.Name == name);
             using (MainForm form = Open())
             {
-                MediaTranscodeServiceComponent service = Service(form);
-                range = service.TimeRangeType;
-                workarea = range == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work;
+                Drop(form, clips);
+                Pump(() => Field<MediaPropertyComponent>(form, "mediaProperty").Online, 10);
+                // the work area of the first clip: 0.5 s to 1.5 s
+                var property = Field<MediaPropertyComponent>(form, "mediaProperty");
+                property.MediaTimeCode = TimeCode.FromSeconds(0.5);
+                Press(form, Keys.Control | Keys.N);
+                property.MediaTimeCode = TimeCode.FromSeconds(1.5);
+                Press(form, Keys.Control | Keys.M);
+                Pump(() => Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton").Enabled, 10);
 
-                Click(Field<object>(form, "ribbonExportContainerMOVButton"));
-                Assert.Equal(MediaTranscodeServiceComponent.ContainerFormatType.MOV, service.VideoContainerFormat);
-                Click(Field<object>(form, "ribbonExportContainerMP4Button"));
-                Assert.Equal(MediaTranscodeServiceComponent.ContainerFormatType.MP4, service.VideoContainerFormat);
+                using (Drive<FormTabProperties>(
+                    dialog => presets(dialog).SelectedIndex = presets(dialog).Items.Cast<ExportFileFormat>().ToList().FindIndex(f => f.ID == proRes),
+                    dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
+                    dialog => box(dialog, "workareCheckBox").Checked = true,
+                    dialog => box(dialog, "keepDateStampCheckBox").Checked = true,
+                    dialog => FormDriver.Click(dialog, "OK")))
+                {
+                    Click(Field<object>(form, "ribbonStartExportButton"));
+                }
+                Pump(() => Service(form).CurrentStatus != MediaTranscodeServiceComponent.ProcessStatus.Started, 120);
 
-                Field<KryptonRibbonGroupComboBox>(form, "ribbonExportQualityCombobox").SelectedIndex = 2;
-                Application.DoEvents();
-                Assert.Equal(MediaTranscodeProfile.HD, service.Profile);
-
-                Click(Field<object>(form, "ribbonExportOnlyWorkareaCheckbox"));
-                Assert.Equal(!workarea, service.TimeRangeType == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work);
-
-                var path = Field<KryptonRibbonGroupComboBox>(form, "ribbonExportDirPathCombobox");
-                path.Text = folder;
-                Raise(path, "TextUpdate");
-                var intoDir = Field<KryptonRibbonGroupCheckBox>(form, "ribbonExportIntoDirCheckbox");
-                if (!intoDir.Checked)
-                    Click(intoDir);
-                Assert.Equal(MediaTranscodeServiceComponent.TargetPathModeType.SharedPath, service.TargetPathMode);
-                Assert.Equal(folder, service.TargetDirectoryPath);
-                Pump(() => false, 0.5); // the idle step saves the options
+                var a = melveLia.MediaEngine.Engine.Probe(Path.Combine(folder, "a.mov"));
+                var b = melveLia.MediaEngine.Engine.Probe(Path.Combine(folder, "b.mov"));
+                Assert.Equal("prores", a.VideoCodec);
+                Assert.InRange(a.Duration, 0.9, 1.1);
+                Assert.InRange(b.Duration, 1.9, 2.1);
+                Assert.Equal(date, File.GetLastWriteTime(Path.Combine(folder, "a.mov")));
                 form.Close();
             }
             using (MainForm form = Open())
             {
-                MediaTranscodeServiceComponent service = Service(form);
-                try
+                Drop(form, clips[1]);
+                Pump(() => Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton").Enabled, 10);
+                Guid preset = Guid.Empty;
+                string type = null;
+                bool workarea = false, keepDate = false;
+                using (Drive<FormTabProperties>(
+                    dialog =>
+                    {
+                        preset = ((ExportFileFormat)presets(dialog).SelectedItem).ID;
+                        type = All<KryptonDropButton>(dialog).First().Text;
+                        workarea = box(dialog, "workareCheckBox").Checked;
+                        keepDate = box(dialog, "keepDateStampCheckBox").Checked;
+                    },
+                    dialog => FormDriver.Click(dialog, "Cancel")))
                 {
-                    Assert.Equal(MediaTranscodeServiceComponent.ContainerFormatType.MP4, service.VideoContainerFormat);
-                    Assert.Equal(MediaTranscodeProfile.HD, service.Profile);
-                    Assert.Equal(MediaTranscodeServiceComponent.TargetPathModeType.SharedPath, service.TargetPathMode);
-                    Assert.Equal(folder, service.TargetDirectoryPath);
-                    Assert.Equal(!workarea, service.TimeRangeType == MediaTranscodeServiceComponent.TimeRangeTypeEnum.Work);
-                    // the ribbon shows the options it brought back
-                    Assert.Equal(2, Field<KryptonRibbonGroupComboBox>(form, "ribbonExportQualityCombobox").SelectedIndex);
-                    Assert.Equal(!workarea, Field<KryptonRibbonGroupCheckBox>(form, "ribbonExportOnlyWorkareaCheckbox").Checked);
+                    Click(Field<object>(form, "ribbonStartExportButton"));
                 }
-                finally
-                {
-                    // back as it was
-                    service.TimeRangeType = range;
-                    service.SavePersistentOptions();
-                }
+                Assert.Equal(proRes, preset);
+                Assert.Equal(KryptonLocalize.Standard_ExportToNewFolder_48DA2DF97EC84A1AA3512BC29FE025C3, type);
+                Assert.True(workarea);
+                Assert.True(keepDate);
             }
         }
 
