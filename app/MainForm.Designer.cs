@@ -317,6 +317,7 @@ namespace melveLia.VideoConverter
             ribbonMediaTranscode.StatusBarVideoFormatLabel = statusBarVideoFormatLabel;
             ribbonMediaTranscode.StatusBarVideoRateLabel = statusBarVideoRateLabel;
             ribbonMediaTranscode.TrimmingCheckButton = trimmingCheckButton;
+            ribbonMediaTranscode.TrimmingCheckButtonSize = ButtonSizeType.S32;
             ribbonMediaTranscode.TutorialEnabled = true;
             ribbonMediaTranscode.UndoEnabled = true;
             ribbonMediaTranscode.UndoService = undoService;
