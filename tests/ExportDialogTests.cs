@@ -262,10 +262,9 @@ namespace melveLia.Tests
         [Fact]
         public void ProgressWindowFollowsARunningExportAndCancelStopsIt()
         {
-            string clip = MakeClip("long.avi", "1280x720", 20);
+            string clip = MakeClip("long.avi", "1920x1080", 3);
             string folder = Directory.CreateDirectory(Path.Combine(Dir, "out")).FullName;
             MediaTranscodeServiceComponent service = ServiceFor(clip);
-            service.TryoutMode = false;
             service.TargetPathMode = MediaTranscodeServiceComponent.TargetPathModeType.UserFolder;
             service.TargetDirectoryPath = folder;
             // H.265 takes its time, so the export still runs when it is cancelled.

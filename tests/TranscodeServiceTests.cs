@@ -28,11 +28,12 @@ namespace melveLia.Tests
         }
 
         /// <summary>
-        /// A 3-s test picture with a tone, in the source folder.
+        /// A test picture with a tone in the source folder, 2 s long (all of it is exported in
+        /// tryout mode) unless another length is given.
         /// </summary>
-        private string MakeClip(string name)
+        private string MakeClip(string name, int seconds = 2)
         {
-            return MakeClip(name, "-f lavfi -i testsrc=size=160x120:rate=25:duration=3 -f lavfi -i sine=frequency=440:duration=3 -c:v libx264 -pix_fmt yuv420p -c:a aac -shortest");
+            return MakeClip(name, "-f lavfi -i testsrc=size=160x120:rate=25:duration=" + seconds + " -f lavfi -i sine=frequency=440:duration=" + seconds + " -c:v libx264 -pix_fmt yuv420p -c:a aac -shortest");
         }
 
         private string MakeClip(string name, string arguments)
@@ -42,8 +43,8 @@ namespace melveLia.Tests
         }
 
         /// <summary>
-        /// A service whose source bin holds the clips, all selected for export. Tryout mode is
-        /// switched off here the way the licence check of the Ribbon would.
+        /// A service whose source bin holds the clips, all selected for export. It stays in tryout
+        /// mode, as the program's is while the licence check refuses (the demo).
         /// </summary>
         private static MediaTranscodeServiceComponent MakeService(params MediaClip[] clips)
         {
@@ -55,7 +56,6 @@ namespace melveLia.Tests
             }
             var service = new MediaTranscodeServiceComponent();
             service.SourceBin = bin;
-            service.TryoutMode = false;
             return service;
         }
 
@@ -108,8 +108,8 @@ namespace melveLia.Tests
             string[] written = Array.ConvertAll(Directory.GetFiles(outDir), Path.GetFileName);
             Array.Sort(written);
             Assert.Equal(new[] { "a.mov", "b.mov" }, written);
-            Assert.InRange(Duration(Path.Combine(outDir, "a.mov")), 2.9, 3.1);
-            Assert.InRange(Duration(Path.Combine(outDir, "b.mov")), 2.9, 3.1);
+            Assert.InRange(Duration(Path.Combine(outDir, "a.mov")), 1.9, 2.1);
+            Assert.InRange(Duration(Path.Combine(outDir, "b.mov")), 1.9, 2.1);
             Assert.Equal(date, File.GetLastWriteTime(Path.Combine(outDir, "a.mov")));
             Assert.True(clipsSeen >= 2);
             Assert.Equal(1f, service.ProgressTotal);
@@ -139,14 +139,14 @@ namespace melveLia.Tests
 
             Assert.False(otherThread);
             Assert.Equal(new[] { target }, Directory.GetFiles(Path.GetDirectoryName(target)));
-            Assert.InRange(Duration(target), 5.8, 6.2);
+            Assert.InRange(Duration(target), 3.8, 4.2);
         }
 
         [Fact]
         public void WorkAreaExportsOnlyTheMarkedRange()
         {
             var clip = new MediaClip(MakeClip("a.mp4"), null);
-            clip.SetMarkInOut(TimeCode.FromSeconds(1.0), TimeCode.FromSeconds(2.0));
+            clip.SetMarkInOut(TimeCode.FromSeconds(0.5), TimeCode.FromSeconds(1.5));
             var service = MakeService(clip);
             service.TimeRangeType = MediaTranscodeServiceComponent.TimeRangeTypeEnum.WorkArea;
             service.TargetPathMode = MediaTranscodeServiceComponent.TargetPathModeType.SharedPath;
@@ -160,8 +160,7 @@ namespace melveLia.Tests
         [Fact]
         public void TryoutModeExportsTheFirstTwoSeconds()
         {
-            var service = MakeService(new MediaClip(MakeClip("a.mp4"), null));
-            service.TryoutMode = true;
+            var service = MakeService(new MediaClip(MakeClip("a.mp4", 3), null));
             service.VideoContainerFormat = MediaTranscodeServiceComponent.ContainerFormatType.MOV;
 
             Assert.Equal(MediaTranscodeServiceComponent.ProcessStatus.Finished, Export(service, null));
@@ -203,7 +202,7 @@ namespace melveLia.Tests
         [Fact]
         public void StoppedExportLeavesNoFile()
         {
-            var service = MakeService(new MediaClip(MakeClip("long.avi", "-f lavfi -i testsrc=size=1280x720:rate=25:duration=20 -c:v mpeg4"), null));
+            var service = MakeService(new MediaClip(MakeClip("long.avi", "-f lavfi -i testsrc=size=1920x1080:rate=50:duration=3 -c:v mpeg4"), null));
             service.VideoContainerFormat = MediaTranscodeServiceComponent.ContainerFormatType.MOV;
             Assert.True(service.Start(null));
             var watch = Stopwatch.StartNew();
