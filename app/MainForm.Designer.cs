@@ -417,6 +417,7 @@ namespace melveLia.VideoConverter
             // 
             ribbonSceneDetectionCheckButton.ButtonType = GroupButtonType.Check;
             ribbonSceneDetectionCheckButton.TextLine1 = Localize.Button_SceneDetection_60CA48E88232401AB1B0428E886FE542;
+            ribbonSceneDetectionCheckButton.Click += new EventHandler(ribbonSceneDetectionCheckButton_Click);
             // 
             // ribbonSplitscreenGroup
             // 

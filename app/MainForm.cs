@@ -27,5 +27,12 @@ namespace melveLia.VideoConverter
             inputDevicePanel.Visible = ribbonUIInputDeviceBinCheckbox.Checked;
             extrasPanel.Visible = ribbonUIMediaBinCheckbox.Checked || ribbonUIPresetsBinCheckbox.Checked || ribbonUILoggingBinCheckbox.Checked || ribbonUIVideoScopeBinCheckbox.Checked || ribbonUIInputDeviceBinCheckbox.Checked;
         }
+
+        // The component copies the button into its flag only before a file import; the folder
+        // import reads the flag as it is, so the flag follows the button.
+        private void ribbonSceneDetectionCheckButton_Click(object sender, EventArgs e)
+        {
+            ribbonMediaTranscode.UseSceneDetection = ribbonSceneDetectionCheckButton.Checked;
+        }
     }
 }

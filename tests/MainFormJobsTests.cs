@@ -221,7 +221,7 @@ namespace melveLia.Tests
         }
 
         [Fact]
-        public void AddFolderWithSceneDetectionOffGivesOneClipPerFile()
+        public void AddFolderGivesOneClipPerFileOrWithSceneDetectionPerScene()
         {
             string folder = Path.Combine(Dir, "folder");
             Directory.CreateDirectory(folder);
@@ -234,14 +234,22 @@ namespace melveLia.Tests
                 Type folderDialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
                 Driven.Add(folderDialog);
                 Driven.Add(typeof(FormSceneDetection));
-                using (var chooser = new Timer { Interval = 200 })
+                Func<int> addFolder = () =>
                 {
-                    chooser.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType() == folderDialog).ToList().ForEach(f => FormDriver.Click(f, "OK"));
-                    chooser.Start();
-                    Click(Field<object>(ribbon, "openMediaFolderContextMenuItem"));
-                }
-                Pump(() => SourceBin(form).BinClips.Count >= 2, 10);
-                Assert.Equal(2, SourceBin(form).BinClips.Count);
+                    using (var chooser = new Timer { Interval = 200 })
+                    {
+                        chooser.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType() == folderDialog).ToList().ForEach(f => FormDriver.Click(f, "OK"));
+                        chooser.Start();
+                        Click(Field<object>(ribbon, "openMediaFolderContextMenuItem"));
+                    }
+                    Pump(() => false, 1);
+                    return SourceBin(form).BinClips.Count;
+                };
+
+                Assert.Equal(2, addFolder());
+                Click(Field<object>(form, "ribbonClearSourceMediaBinButton"));
+                Click(Field<object>(form, "ribbonSceneDetectionCheckButton"));
+                Assert.Equal(3, addFolder());
             }
         }
 
