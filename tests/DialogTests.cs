@@ -89,7 +89,7 @@ namespace melveLia.Tests
         [Fact]
         public void SceneDetectionAddsOneClipPerSceneWithUndo()
         {
-            string file = MakeMedia("two-scenes.mp4", "-f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4");
+            string file = TestMedia.TwoScenes(Path.Combine(Dir, "two-scenes.mp4"));
             var undo = new MedullaUndoServiceComponentClr();
             ((ISupportInitialize)undo).BeginInit();
             ((ISupportInitialize)undo).EndInit();

@@ -153,12 +153,16 @@ namespace melveLia.Tests
             return Field<MediaTranscodeServiceComponent>(form, "mediaTranscodeService");
         }
 
-        /// <summary>The export through the ribbon's Start Export button and the export dialog.</summary>
-        private void ExportInto(MainForm form, string folder)
+        /// <summary>
+        /// The export through the ribbon's Start Export button and the export dialog: the folder,
+        /// then the other choices made in the dialog, then OK.
+        /// </summary>
+        private void ExportInto(MainForm form, string folder, params Action<FormTabProperties>[] choices)
         {
-            using (Drive<FormTabProperties>(
-                dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
-                dialog => All<Button>(dialog).First(b => b.Text == "OK").PerformClick()))
+            var steps = new List<Action<FormTabProperties>> { dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder) };
+            steps.AddRange(choices);
+            steps.Add(dialog => All<Button>(dialog).First(b => b.Text == "OK").PerformClick());
+            using (Drive(steps.ToArray()))
             {
                 Click(Field<object>(form, "ribbonStartExportButton"));
             }
@@ -204,8 +208,7 @@ namespace melveLia.Tests
         [Fact]
         public void DroppedVideoWithSceneDetectionBecomesOneClipPerScene()
         {
-            string file = Path.Combine(Dir, "two-scenes.mp4");
-            TestMedia.Make(file, "-f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4");
+            string file = TestMedia.TwoScenes(Path.Combine(Dir, "two-scenes.mp4"));
             using (MainForm form = Open())
             {
                 Driven.Add(typeof(FormSceneDetection)); // it closes itself when the scenes are added
@@ -226,7 +229,7 @@ namespace melveLia.Tests
             string folder = Path.Combine(Dir, "folder");
             Directory.CreateDirectory(folder);
             TestMedia.Picture(Path.Combine(folder, "plain.avi"), "160x120", 1);
-            TestMedia.Make(Path.Combine(folder, "two-scenes.mp4"), "-f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4");
+            TestMedia.TwoScenes(Path.Combine(folder, "two-scenes.mp4"));
             using (MainForm form = Open())
             {
                 var ribbon = Field<RibbonMediaTranscodeUIGrearComponent>(form, "ribbonMediaTranscode");
@@ -296,16 +299,10 @@ namespace melveLia.Tests
                 Press(form, Keys.Control | Keys.M);
                 Pump(() => Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton").Enabled, 10);
 
-                using (Drive<FormTabProperties>(
+                ExportInto(form, folder,
                     dialog => presets(dialog).SelectedIndex = presets(dialog).Items.Cast<ExportFileFormat>().ToList().FindIndex(f => f.ID == proRes),
-                    dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
                     dialog => box(dialog, "workareCheckBox").Checked = true,
-                    dialog => box(dialog, "keepDateStampCheckBox").Checked = true,
-                    dialog => FormDriver.Click(dialog, "OK")))
-                {
-                    Click(Field<object>(form, "ribbonStartExportButton"));
-                }
-                Pump(() => Service(form).CurrentStatus != MediaTranscodeServiceComponent.ProcessStatus.Started, 120);
+                    dialog => box(dialog, "keepDateStampCheckBox").Checked = true);
 
                 var a = melveLia.MediaEngine.Engine.Probe(Path.Combine(folder, "a.mov"));
                 var b = melveLia.MediaEngine.Engine.Probe(Path.Combine(folder, "b.mov"));

@@ -33,5 +33,13 @@ namespace melveLia.Tests
         {
             return Make(file, "-f lavfi -i testsrc=size=" + size + ":rate=25:duration=" + seconds + " -c:v mpeg4");
         }
+
+        /// <summary>
+        /// A 2-s video of two scenes of 1 s each (a test picture, then colour bars), MPEG-4.
+        /// </summary>
+        public static string TwoScenes(string file)
+        {
+            return Make(file, "-f lavfi -i testsrc=size=160x120:rate=25:duration=1 -f lavfi -i smptebars=size=160x120:rate=25:duration=1 -filter_complex \"[0:v][1:v]concat=n=2:v=1:a=0\" -c:v mpeg4");
+        }
     }
 }
