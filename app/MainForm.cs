@@ -5,6 +5,7 @@
  * to the services.
  */
 using System;
+using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace melveLia.VideoConverter
@@ -26,6 +27,13 @@ namespace melveLia.VideoConverter
             videoScopePanel.Visible = ribbonUIVideoScopeBinCheckbox.Checked;
             inputDevicePanel.Visible = ribbonUIInputDeviceBinCheckbox.Checked;
             extrasPanel.Visible = ribbonUIMediaBinCheckbox.Checked || ribbonUIPresetsBinCheckbox.Checked || ribbonUILoggingBinCheckbox.Checked || ribbonUIVideoScopeBinCheckbox.Checked || ribbonUIInputDeviceBinCheckbox.Checked;
+        }
+
+        // The app keys see the arrow keys before the focused control's dialog-key processing
+        // would move the focus with them.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return appKeys.ProcessCmdKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
         }
 
         // The component copies the button into its flag only before a file import; the folder

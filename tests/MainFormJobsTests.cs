@@ -479,7 +479,7 @@ namespace melveLia.Tests
         }
 
         [Fact]
-        public void DownAndUpSelectTheNextAndPreviousClipOnceFromFrameViewAndList()
+        public void ArrowKeysStepClipsAndFramesOnceFromTheOpeningWindowFrameViewAndList()
         {
             string[] clips = { MakeClip("a.avi", 1), MakeClip("b.avi", 1), MakeClip("c.avi", 1) };
             using (MainForm form = Open())
@@ -488,24 +488,28 @@ namespace melveLia.Tests
                 Pump(() => SourceBin(form).BinClips.Count == 3, 10);
                 Pump(() => SourceBin(form).CaretClip == SourceBin(form).BinClips[0], 5);
                 var list = All<ListView>(Field<MediaBinListViewControl>(form, "mediaBinSourceListView")).First();
+                var view = Field<FrameViewControl>(form, "mainFrameView");
+                var property = Field<MediaPropertyComponent>(form, "mediaProperty");
                 Func<string> caret = () => Path.GetFileName(SourceBin(form).CaretClip.FileName);
-                // the way a key arrives: the focused control's pre-processing, then the form's key preview
+                // the way the message loop hands a key on: the focused control's pre-processing,
+                // and the form's key preview only where that did not use the key
                 Action<Control, Keys> key = (focused, k) =>
                 {
                     focused.Focus();
                     Application.DoEvents();
                     var message = Message.Create(focused.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
-                    focused.PreProcessMessage(ref message);
-                    Press(form, k);
+                    if (!focused.PreProcessMessage(ref message)) Press(form, k);
                     Pump(() => false, 0.5);
                 };
 
-                // as the window opens, and after a click on the frame view: the empty target list has the focus
-                Press(form, Keys.Down);
-                Pump(() => false, 0.5);
+                // as the window opens the split container around the frame view has the focus
+                key(Field<SplitContainer>(form, "viewSplit"), Keys.Down);
                 Assert.Equal("b.avi", caret());
-                key(Field<FrameViewControl>(form, "mainFrameView"), Keys.Up);
+                key(view, Keys.Up);
                 Assert.Equal("a.avi", caret());
+                Pump(() => property.Online, 5);
+                key(view, Keys.Right);
+                Assert.Equal(TimeCode.FromSeconds(0.04), property.MediaTimeCode);
                 key(list, Keys.Down);
                 Assert.Equal("b.avi", caret());
                 key(list, Keys.Up);

@@ -127,6 +127,18 @@ namespace melveLia.MedullaClr.MediaClr.Service
             }
         }
 
+        // The arrow keys are dialog keys: a focused control that does not take them itself (the
+        // frame view, a split container, the ribbon) moves the focus with them before the form's
+        // KeyDown sees them. The main form hands them here first, from its ProcessCmdKey; true
+        // when a handler used the key.
+        public bool ProcessCmdKey(Keys keyData)
+        {
+            if (keyData != Keys.Up && keyData != Keys.Down && keyData != Keys.Left && keyData != Keys.Right) return false;
+            KeyEventArgs e = new KeyEventArgs(keyData);
+            MainForm_KeyDown(mMainForm, e);
+            return e.Handled;
+        }
+
         private bool Dispatch(AppKeyCodeEventArgs args, bool super)
         {
             foreach (IAppKeyCodeHandler handler in mHandlers.ToArray())
