@@ -82,6 +82,11 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
             // holds a reference to this control.
             Service = null;
             filterTextBox.FilterTextService = null;
+            if (BoldFont != null)
+                {
+                BoldFont.Dispose();
+                BoldFont = null;
+                }
             }
         //------------------------------------------------------------------------
         public void BeginInit()
@@ -351,9 +356,11 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
         //----------------------------------------------------------------------
         private void listView_BeforeLabelEdit(object sender, LabelEditEventArgs e)
             {
-            // Editing applies to the selected format. Read-only formats and an empty selection
-            // cannot be renamed.
-            if (Service.SelectedFileFormat == null || Service.SelectedFileFormat.ReadOnly)
+            // Editing applies to the format of the edited row, or to the selected format where the
+            // list gives no row (Mono's virtual list passes -1 here). Read-only formats and a
+            // missing format cannot be renamed.
+            ExportFileFormat Item = e.Item >= 0 && e.Item < Service.FileFormats.Count ? Service.FileFormats[e.Item] : Service.SelectedFileFormat;
+            if (Item == null || Item.ReadOnly)
                 e.CancelEdit = true;
             }
         //----------------------------------------------------------------------
@@ -366,7 +373,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                 e.CancelEdit = true;
                 return;
                 }
-            Service.FileFormats.SetItemName(Service.SelectedFileFormat, e.Label);
+            Service.FileFormats.SetItemName(Service.FileFormats[e.Item], e.Label);
             }
         //----------------------------------------------------------------------
         protected override void Dispose(bool disposing)
