@@ -211,7 +211,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
             }
         }
         /// <summary>
-        /// Unhooks the ListView draw handlers, but OwnerDraw stays set.
+        /// Unhooks the ListView draw handlers and turns OwnerDraw off again.
         /// </summary>
         public void RemoveStyleControl(System.Windows.Forms.Control ctrl)
         {
@@ -226,6 +226,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                     {
                         lv.DrawColumnHeader -= new DrawListViewColumnHeaderEventHandler(LV_DrawColumnHeader);
                         lv.DrawItem -= new DrawListViewItemEventHandler(LV_DrawItem);
+                        lv.OwnerDraw = false;
                     }
                 }
             }
@@ -351,6 +352,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                 // The images are built from the palette that is current at call time, so this runs
                 // again whenever that palette changes.
                 KryptonPaletteCheckboxImages cbs = this.kryptonPalette.Images.CheckBox;
+                Image[] oldImages = { cbs.Common, cbs.CheckedNormal, cbs.CheckedTracking, cbs.CheckedPressed, cbs.CheckedDisabled, cbs.UncheckedNormal, cbs.UncheckedTracking, cbs.UncheckedPressed };
 
                 cbs.Common = CreateCheckboxImage(PaletteState.Normal);
                 cbs.CheckedNormal = CreateCheckboxImage(PaletteState.CheckedNormal);
@@ -367,6 +369,8 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                 cbs.IndeterminateTracking = cbs.UncheckedTracking;
                 cbs.IndeterminatePressed = cbs.UncheckedPressed;
                 cbs.IndeterminateDisabled = cbs.UncheckedDisabled;
+                foreach (Image oldImage in oldImages)
+                    if (oldImage != null) oldImage.Dispose();
             }
             finally
             {
@@ -531,6 +535,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                         c = color2;
                         break;
                     case PaletteState.CheckedPressed:
+                        selected = true;
                         c = Lerp(backcolor, color1, 0.80f);
                         break;
                     case PaletteState.CheckedTracking:
@@ -707,10 +712,10 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                         textLeft = e.Bounds.Left + (int)prefixSize.Width;
                         break;
                     case HorizontalAlignment.Right:
-                        textLeft = e.Bounds.Right - (int)(prefixSize.Width + textSize.Width) - 4;
+                        textLeft = e.Bounds.Right - (int)textSize.Width - 4;
                         break;
                     case HorizontalAlignment.Center:
-                        textLeft = e.Bounds.Left + (e.Bounds.Width - (int)(prefixSize.Width + textSize.Width)) / 2;
+                        textLeft = e.Bounds.Left + (e.Bounds.Width - (int)(prefixSize.Width + textSize.Width)) / 2 + (int)prefixSize.Width;
                         break;
                 }
                 if (prefix.Length > 0)
