@@ -850,7 +850,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 			text_array[154] = "下一個";
 			text_array[155] = "套用";
 			text_array[156] = "選取檔案";
-			text_array[157] = "分鐘復原儲存";
+			text_array[157] = "分鐘";
 			text_array[158] = "要建立的媒體";
 			text_array[159] = "中";
 			text_array[160] = "直方圖";
