@@ -41,7 +41,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
         "Ange aktiveringskod",
         "Ladda",
         "Importera teamprojekt",
-        "Musiknappen flyttar tidskoderna framåt",
+        "Mushjulet flyttar tidskoderna framåt",
         "Versionhistorik",
         "Öka hastigheten",
         "Nästa »",
@@ -96,7 +96,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
         "Skriv ut",
         @"Vissa mediefiler kan inte hittas.
       Du kan åtgärda detta genom att välja en alternativ sökväg.",
-        "Ångra",
+        "Gör om",
         "Skapa projekt säkerhetskopieringsfiler",
         "Visa källa",
         "Välj formatet som medierna kommer att exporteras i",
