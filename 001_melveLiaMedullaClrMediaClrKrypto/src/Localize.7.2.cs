@@ -456,7 +456,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
                 "Formaatti",
                 "Sisään",
                 "Ole hyvä ja tarkista:\r\n      Suorititko validointiohjelman USB-tikulta?\r\n      Onko USB-tikku liitetty takaisin tähän tietokoneeseen?",
-                "Kuvaus",
+                "Kartoitus",
                 "Vertaa vaakasuunnassa",
                 "Aikajanan yksityiskohdat",
                 "Palauta \"{0}\" esiasetukset",
