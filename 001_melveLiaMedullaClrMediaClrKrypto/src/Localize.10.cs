@@ -393,7 +393,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
         , "Ongeldige activatiecode"
         , "Recente bestanden"
         , "Oriëntatie"
-        , "Er is een lange tijd geen online validatie meer.\r\n      Daarom is de activering nu zichtbaar!", "Out", "Hoogte", "Scanmodus", "Beschrijving", "Files"
+        , "Er is een lange tijd geen online validatie meer.\r\n      Daarom is de activering nu uitgeschakeld!", "Out", "Hoogte", "Scanmodus", "Beschrijving", "Files"
         , "Bewaar alle geopende bestanden als een algemeen doelbestand"
         , "Links/rechts"
         , "Werkgebied", "Eigenschappen van videoclips"

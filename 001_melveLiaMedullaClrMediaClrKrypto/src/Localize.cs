@@ -595,7 +595,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
 				@"Recente bestanden",
 				@"Oriëntatie",
 				@"Er is een lange tijd geen online validatie meer.
-      Daarom is de activering nu zichtbaar!",
+      Daarom is de activering nu uitgeschakeld!",
 				@"Out",
 				@"Hoogte",
 				@"Scanmodus",
