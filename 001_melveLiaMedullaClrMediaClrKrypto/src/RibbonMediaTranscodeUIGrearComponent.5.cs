@@ -537,9 +537,10 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
                         Help.ShowHelp(ApplicationMainForm, filename);
                     } else {
                         using (new WaitCursorSpan()) {
-                            System.Diagnostics.Process p = System.Diagnostics.Process.Start(filename);
-                            if (p != null) {
-                                p.WaitForInputIdle();
+                            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(filename)) {
+                                if (p != null) {
+                                    p.WaitForInputIdle();
+                                }
                             }
                             Medulla.VerboseEvent("Open Help: " + filename);
                         }
@@ -723,7 +724,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
 
                 if (LowPhysMemoryThreshold > 0) {
                     MemoryStatusInfo status2 = Medulla.MemoryStatus;
-                    Medulla.VerboseEvent(string.Format("After Low-Memory Flush! Available: {0}MB   Released: {1} MB", status2.AvailPhys / mb, (status2.AvailPhys - status.AvailPhys) / mb));
+                    Medulla.VerboseEvent(string.Format("After Low-Memory Flush! Available: {0}MB   Released: {1} MB", status2.AvailPhys / mb, ((long)status2.AvailPhys - (long)status.AvailPhys) / (long)mb));
                 }
             }
         }
