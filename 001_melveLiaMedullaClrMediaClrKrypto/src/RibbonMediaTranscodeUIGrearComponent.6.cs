@@ -368,8 +368,8 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
             {
                 string uri = wappName.ToLower();
 
-                if (uri.StartsWith("melvelia ") && uri.Length > 7)
-                    uri = uri.Substring(7);
+                if (uri.StartsWith("melvelia ") && uri.Length > 9)
+                    uri = uri.Substring(9);
 
                 UpdateCheck.DownloadPath =
                     string.Format(@"https://www.vendor.example/support/{0}-{1}{2}-version.txt", uri, wversion.Major, wversion.Minor);
