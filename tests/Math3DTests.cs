@@ -181,6 +181,13 @@ namespace melveLia.Tests
             var r = new Matrix4ModifierComponent();
             r.EulerAnglesDeg = new Point3D(0, 0, 90);
             Assert.Equal(90f, r.EulerAnglesDeg.Z, 3);
+
+            // After a turn the reported translation leaves out the new offset of the anchor.
+            var anchor = new Point3D(1, 0, 0);
+            var pivot = new Matrix4ModifierComponent { RotationAnchor = anchor };
+            pivot.EulerAnglesDeg = new Point3D(0, 0, 180);
+            Point3D offset = anchor - pivot.Matrix.RotationMatrix() * anchor;
+            Assert.Equal((pivot.Matrix.T3D - offset).X, pivot.Translation3D.X, 5);
         }
     }
 }

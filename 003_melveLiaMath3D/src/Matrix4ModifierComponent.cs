@@ -141,7 +141,7 @@ namespace melveLia.Math3D {
 			//calculate this only when modified
 			Point3D mRotationTranslation;
 			/// <summary>
-			/// Cleared only by the RotationAnchor setter and refilled lazily by the
+			/// Cleared by the RotationAnchor and EulerAngles setters and refilled lazily by the
 			/// RotationTranslation getter.
 			/// </summary>
 			bool RotationTranslationValid;
@@ -267,6 +267,7 @@ namespace melveLia.Math3D {
 					Matrix.SetColumn(1, M.GetColumn4D(1));
 					Matrix.SetColumn(2, M.GetColumn4D(2));
 					Matrix.Translate(M.T3D - rt, Matrix4Order.Prepend);
+					RotationTranslationValid = false;
 				}
 			}
 
