@@ -1,6 +1,7 @@
-// Tests of the export dialogs and controls of part 001 on the services of parts 002 and 006: the
-// export dialog (OK exports, Cancel does nothing, the persistent target mode), the preset editor,
-// the filter of the preset list, the progress window, the workspace panels and the unlock file.
+// Tests of the export dialogs and controls of melveLia.MedullaClr.MediaClr.Krypton on the services
+// of melveLia.MedullaClr.MediaClr and melveLia.MedullaClr.MediaClr.Service: the export dialog (OK
+// exports, Cancel does nothing, the persistent target mode), the preset editor, the filter of the
+// preset list, the progress window, the workspace panels and the unlock file.
 // The dialogs are driven as a user would, by a timer that works their controls while they are open.
 using System;
 using System.Collections.Generic;

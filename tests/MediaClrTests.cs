@@ -1,5 +1,6 @@
-// Tests of part 002: a transcode through MediaSimpleTranscoderClr with the presets' names, probing,
-// scene detection, the export presets in the settings store, and the clip collection.
+// Tests of melveLia.MedullaClr.MediaClr: a transcode through MediaSimpleTranscoderClr with the
+// presets' names, probing, scene detection, the export presets in the settings store, and the clip
+// collection.
 using System;
 using System.Diagnostics;
 using System.Drawing;

@@ -1,5 +1,5 @@
-// Tests of part 004: the undo service (mementos, sections, dialog parentheses, history files,
-// logging PDF), the tool-window manager, the settings store and saved value sets.
+// Tests of melveLia.MedullaClr: the undo service (mementos, sections, dialog parentheses, history
+// files, logging PDF), the tool-window manager, the settings store and saved value sets.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -54,8 +54,8 @@ namespace melveLia.Tests
         }
 
         /// <summary>
-        /// Opens the file with PDFsharp's reader (which part 004 brings along at run time) and
-        /// counts its pages.
+        /// Opens the file with PDFsharp's reader (which melveLia.MedullaClr brings along at run time)
+        /// and counts its pages.
         /// </summary>
         private static int PdfPageCount(string fileName)
         {

@@ -1,5 +1,5 @@
-// Tests of part 006's media bin and its services: bin edits with undo and redo, projects, opening
-// a clip through the media service, the time model and playback.
+// Tests of melveLia.MedullaClr.MediaClr.Service's media bin and its services: bin edits with undo
+// and redo, projects, opening a clip through the media service, the time model and playback.
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -1,6 +1,7 @@
-// Tests of the export engine of part 006 (MediaTranscodeServiceComponent): clips of a media bin
-// exported one file per clip and combined into one, the work area and the tryout restriction,
-// collisions, a missing target folder, stopping and a missing source; and the application keys.
+// Tests of the export engine of melveLia.MedullaClr.MediaClr.Service
+// (MediaTranscodeServiceComponent): clips of a media bin exported one file per clip and combined
+// into one, the work area and the tryout restriction, collisions, a missing target folder, stopping
+// and a missing source; and the application keys.
 using System;
 using System.Diagnostics;
 using System.IO;
