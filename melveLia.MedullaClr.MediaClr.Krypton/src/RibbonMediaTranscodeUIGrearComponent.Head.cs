@@ -1011,7 +1011,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton
         #region Helpers
 
         /// <summary>
-        /// The caller's place for the event log, e.g. "RibbonMediaTranscodeUIGrearComponent.7.cs(1029)".
+        /// The caller's place for the event log, e.g. "RibbonMediaTranscodeUIGrearComponent.EventBindings.cs(1027)".
         /// </summary>
         private static string SLOC([CallerFilePath] string filePath = "", [CallerLineNumber] int lineNumber = 0)
         {
