@@ -88,7 +88,7 @@ namespace melveLia.MedullaClr.MediaClr
       };
 
       // a job of an earlier run is released first
-      bwc();
+      ReleaseJob();
       lock (mProcessLock)
       {
         mTranscoderProcess = GCHandle.ToIntPtr(GCHandle.Alloc(job));
@@ -115,7 +115,7 @@ namespace melveLia.MedullaClr.MediaClr
 
     // Releases the engine job (a running one is stopped). Safe to call more than once and from the
     // finalizer: the handle keeps the job alive until it is freed here.
-    private void bwc()
+    private void ReleaseJob()
     {
       TranscodeJob job = null;
       lock (mProcessLock)

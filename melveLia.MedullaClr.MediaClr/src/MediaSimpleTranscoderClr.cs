@@ -2,7 +2,7 @@
  * Holds the settings for one transcoding job in plain properties and releases native resources
  * through the standard dispose pattern. Each property getter and setter passes its value straight
  * through to its field with no checks, so null file names or keys are stored as given. Both
- * Dispose() and the finalizer go through Dispose(bool), which in either case ends in bwc.
+ * Dispose() and the finalizer go through Dispose(bool), which in either case ends in ReleaseJob.
  * Dispose() also suppresses finalization, so the finalizer does not run again after an explicit
  * disposal.
  */
@@ -33,7 +33,7 @@ namespace melveLia.MedullaClr.MediaClr
 
     private void mCleanUp()
     {
-      bwc();
+      ReleaseJob();
     }
 
     // gets and sets the filename of the source file
@@ -144,7 +144,7 @@ namespace melveLia.MedullaClr.MediaClr
     }
 
     /// <summary>
-    /// Both branches end in bwc, the disposing one through mCleanUp, so explicit disposal and
+    /// Both branches end in ReleaseJob, the disposing one through mCleanUp, so explicit disposal and
     /// finalization run the same cleanup. Within this class, e is true only when the call comes
     /// from Dispose().
     /// </summary>
@@ -153,7 +153,7 @@ namespace melveLia.MedullaClr.MediaClr
       if (e) mCleanUp();
       else 
       {
-        bwc();
+        ReleaseJob();
       }
     }
 
@@ -161,7 +161,7 @@ namespace melveLia.MedullaClr.MediaClr
     {
       Dispose(true); // this is the managed path, the GC shall not call the finalizer
       // This runs only after Dispose(true) returns. If cleanup throws, the finalizer stays
-      // registered and will call bwc again later.
+      // registered and will call ReleaseJob again later.
       GC.SuppressFinalize(this);
     }
   }

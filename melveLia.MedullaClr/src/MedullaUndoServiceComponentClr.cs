@@ -155,7 +155,7 @@ namespace melveLia.MedullaClr
 		{
 			get
 			{
-				return Module1.ahn((IUnknown*)this.mService);
+				return ModuleFunctions.WrapComObject((IUnknown*)this.mService);
 			}
 		}
 

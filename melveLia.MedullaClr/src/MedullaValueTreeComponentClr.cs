@@ -191,7 +191,7 @@ namespace melveLia.MedullaClr
 		{
 			// Bit 4 of the flags gates verbose output; the tree is dumped whenever the bit is set,
 			// even when txt is empty.
-			uint flags = Module1.axo();
+			uint flags = ModuleFunctions.NativeDebugFlags();
 			if ((flags & 4u) != 0u)
 			{
 				if (!string.IsNullOrEmpty(txt))
