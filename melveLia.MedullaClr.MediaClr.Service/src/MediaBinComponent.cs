@@ -1531,8 +1531,7 @@ namespace melveLia.MedullaClr.MediaClr.Service
             bool selectedModified = false;
             bool caretModified = false;
 
-            MediaClip result = PrivateAddMedia(-1, fileName, selectClip, setCaret, cutInTC, cutOutTC, ref binModified, ref selectedModified, ref caretModified);
-            return result;
+            return PrivateAddMedia(-1, fileName, selectClip, setCaret, cutInTC, cutOutTC, ref binModified, ref selectedModified, ref caretModified);
         }
 
         public MediaClip AddMedia(string fileName, bool selectClip, bool setCaret, bool clearFirst)

@@ -92,7 +92,7 @@ namespace melveLia.MedullaClr
 
 			private void FinalizeNative()
 			{
-				((IDisposable)this).Dispose();
+				Dispose();
 			}
 
 			/// <summary>
@@ -336,7 +336,7 @@ namespace melveLia.MedullaClr
 
 			private void FinalizeNative()
 			{
-				((IDisposable)this).Dispose();
+				Dispose();
 			}
 
 			/// <summary>
