@@ -741,8 +741,7 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
                 MemoryStatusInfo status = Medulla.MemoryStatus;
                 if (status.TotalPhys < ((ulong)MinimumRequiredPhyMemoryMB) * mb) {
                     string text = "We are sorry.\r\nYour computer has not enough installed RAM.";
-                    string text2 = string.Format("{0}\n\nAvailable: {1} MB\nRequired: {2} MB", text, status.TotalPhys / mb, MinimumRequiredPhyMemoryMB);
-                    MessageDialog(text2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageDialog(string.Format("{0}\n\nAvailable: {1} MB\nRequired: {2} MB", text, status.TotalPhys / mb, MinimumRequiredPhyMemoryMB), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 } else if (status.TotalPhys < (6144UL + 2048UL) * mb) {
                     string text = "Unfortunately, your computer has very little installed RAM.\r\n\r\nAs a result, massive limitations in processing speed and possibilities are to be expected.";
