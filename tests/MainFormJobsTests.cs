@@ -162,6 +162,8 @@ namespace melveLia.Tests
             var steps = new List<Action<FormTabProperties>> { dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder) };
             steps.AddRange(choices);
             steps.Add(dialog => All<Button>(dialog).First(b => b.Text == "OK").PerformClick());
+            // the button is enabled once the window has taken in the clips, as a user sees it
+            Pump(() => Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton").Enabled, 10);
             using (Drive(steps.ToArray()))
             {
                 Click(Field<object>(form, "ribbonStartExportButton"));
@@ -297,7 +299,6 @@ namespace melveLia.Tests
                 Press(form, Keys.Control | Keys.N);
                 property.MediaTimeCode = TimeCode.FromSeconds(1.5);
                 Press(form, Keys.Control | Keys.M);
-                Pump(() => Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton").Enabled, 10);
 
                 ExportInto(form, folder,
                     dialog => presets(dialog).SelectedIndex = presets(dialog).Items.Cast<ExportFileFormat>().ToList().FindIndex(f => f.ID == proRes),
@@ -386,7 +387,7 @@ namespace melveLia.Tests
             using (MainForm form = Open())
             {
                 Drop(form, clip);
-                Pump(() => SourceBin(form).BinClips.Count > 0, 10);
+                Pump(() => Field<KryptonRibbonGroupButton>(form, "ribbonStartExportButton").Enabled, 10);
                 // the folder chosen in the dialog is gone (a file of its name) when OK is clicked
                 using (Drive<FormTabProperties>(
                     dialog => All<ExportFileFormatSmartControl>(dialog).First().AutoApplyTargetPath(folder),
