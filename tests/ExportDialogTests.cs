@@ -179,6 +179,16 @@ namespace melveLia.Tests
         public void PresetEditorRenamesDuplicatesEditsAndDeletesPresetsAndKeepsThem()
         {
             string name = "Preset " + Guid.NewGuid().ToString("N");
+            // A saved preset whose container is gone, as one stored with a container that this
+            // version does not know is read back; it keeps its audio codec and has no video.
+            var stored = new MediaExportFileFormatComponentClr();
+            stored.Load();
+            ExportFileFormat orphan = stored.Duplicate(stored.FileFormats.Single(f => f.ID == Mp4Preset));
+            stored.FileFormats.SetItemName(orphan, "Orphan " + name);
+            stored.FileFormats.SetItemVideoCodec(orphan, null);
+            typeof(ExportFileFormat).GetProperty("Container").SetValue(orphan, null);
+            stored.Save();
+            bool codecEnabledAgain = false;
             using (var dialog = new FormTabProperties())
             {
                 var page = new PropPageExportFileFormatEdit2021();
@@ -195,6 +205,11 @@ namespace melveLia.Tests
                     },
                     d => UserClick(Find<KryptonButton>(d, "duplicateButton")),
                     d => Find<KryptonTextBox>(d, "nameTextBox").Text = name,
+                    // Out of edit mode, video off (which turns edit mode on), then on again.
+                    d => UserClick(Find<KryptonCheckButton>(d, "editCheckButton")),
+                    d => UserClick(Find<KryptonCheckBox>(d, "videoEnableCheckbox")),
+                    d => UserClick(Find<KryptonCheckBox>(d, "videoEnableCheckbox")),
+                    d => codecEnabledAgain = Find<KryptonComboBox>(d, "videoCodecComboBox").Enabled,
                     d =>
                     {
                         var codec = Find<KryptonComboBox>(d, "videoCodecComboBox").ComboBox;
@@ -204,10 +219,22 @@ namespace melveLia.Tests
                     d => UserClick(Find<KryptonButton>(d, "deleteButton")),
                     d =>
                     {
+                        ListView list = Find<ListView>(d);
+                        list.SelectedIndices.Add(Enumerable.Range(0, list.VirtualListSize).First(i => list.Items[i].Text == "Orphan " + name));
+                    },
+                    d => UserClick(Find<KryptonCheckButton>(d, "editCheckButton")),
+                    d =>
+                    {
+                        Find<KryptonTextBox>(d, "nameTextBox").Text = "Renamed " + name;
+                        UserClick(Find<KryptonCheckBox>(d, "videoEnableCheckbox"));
+                    },
+                    d =>
+                    {
                         // The deleted copy is gone and the renamed one is listed; select it.
                         ListView list = Find<ListView>(d);
                         List<string> names = Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i].Text).ToList();
                         Assert.DoesNotContain(name + " (2)", names);
+                        list.SelectedIndices.Clear();
                         list.SelectedIndices.Add(names.IndexOf(name));
                     },
                     d => Click(d, "OK")))
@@ -224,6 +251,13 @@ namespace melveLia.Tests
             Assert.Equal("H.265 (HEVC)", saved.VideoCodec.Name);
             Assert.Equal("MP4", saved.Container.Name);
             Assert.Equal(saved.ID, presets.SelectedFileFormat.ID);
+            Assert.True(codecEnabledAgain);
+            // Without a container there is no codec to turn video on with; the name is stored and
+            // the audio codec kept.
+            ExportFileFormat renamed = presets.FileFormats.Single(f => f.ID == orphan.ID);
+            Assert.Equal("Renamed " + name, renamed.Name);
+            Assert.Null(renamed.VideoCodec);
+            Assert.Equal("AAC", renamed.AudioCodec.Name);
         }
 
         [Fact]

@@ -185,16 +185,17 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
           Service.FileFormats.SetItemName(SelectedItem, name);
 
 
-          // When enabled with no selection, the container's preferred codec is used.
+          // When enabled with no selection, the container's preferred codec is used. Without a
+          // container the stored codec is kept, and a stream that has none stays off.
           if (!VideoEnabled)
             vCodec = null;
           else if (vCodec == null)
-            vCodec = cont.PreferedVideoCodec;
+            vCodec = cont == null ? SelectedItem.VideoCodec : cont.PreferedVideoCodec;
 
           if (!AudioEnabled)
             aCodec = null;
           else if (aCodec == null)
-            aCodec = cont.PreferedAudioCodec;
+            aCodec = cont == null ? SelectedItem.AudioCodec : cont.PreferedAudioCodec;
 
           Service.FileFormats.SetItemVideoCodec(SelectedItem, vCodec);
           Service.FileFormats.SetItemAudioCodec(SelectedItem, aCodec);
@@ -630,8 +631,9 @@ namespace melveLia.MedullaClr.MediaClr.Krypton {
     private void OnVideoAudioEnableChanged() {
       OnEditControlChanged();
       // The controls are reread after the write so codec and format lists match the new enable
-      // state.
+      // state, and their enabled states follow it. Only an editable preset gets here.
       UpdateEditControls();
+      EnableEditControls(EditMode, false);
     }
 
 
