@@ -128,6 +128,7 @@ namespace melveLia.Tests
             bool[] mask;
             foreach (var t in new[] {
                 GTE.FindAffine2DTransformLMedS(Grid, to, All, out mask),
+                GTE.FindAffine2DTransformLLMedS(Grid, to, Grid.Length - 1, All, out mask),
                 GTE.FindAffine2DTransformRANSAC(Grid, to, All, 0.01f, out mask),
                 GTE.FindAffine2DTransformRANSACmE(Grid, to, All, out mask) })
             {

@@ -450,13 +450,13 @@ namespace melveLia.Math3D
         #region [Noise estimation]
       
         /// <summary>
-        /// Two passes: count the true entries, then copy in input order. The mask must be at least
-        /// as long as points.
+        /// Two passes: count the true entries, then copy in input order. Only the points the mask
+        /// covers are looked at, so the mask may be shorter than points but not longer.
         /// </summary>
         public static Point2D[] FilterOutPoints(Point2D[] points, bool[] pointMask)
         {
             int count = 0;
-            for (int i = 0; i < points.Length; i++)
+            for (int i = 0; i < pointMask.Length; i++)
             {
                 if (pointMask[i])
                 {
@@ -466,7 +466,7 @@ namespace melveLia.Math3D
 
             Point2D[] fpts = new Point2D[count];
             int j = 0;
-            for (int i = 0; i < points.Length; i++)
+            for (int i = 0; i < pointMask.Length; i++)
             {
                 if (pointMask[i])
                 {
